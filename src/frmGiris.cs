@@ -244,7 +244,7 @@ namespace BeldaNo
         {
             try
             {
-                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create("http://www.google.com.tr");             
+                HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(veri.ayar("baglantiKontrolAdresi"));             
                 IAsyncResult result = request.BeginGetResponse(new AsyncCallback(servicerequest), request);
                 servicerequest(result);
             }

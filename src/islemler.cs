@@ -8,11 +8,12 @@ namespace BeldaNo
     class islemler
     {
         /// <summary>
-        /// Any failure to open a TCP connection to port 80 counts as no internet.
+        /// Any failure to open a TCP connection to the configured host and port counts as no
+        /// internet.
         /// </summary>
         public static bool internetVarmi() {
             try {
-                TcpClient client = new TcpClient("www.connectivity-check.example", 80);
+                TcpClient client = new TcpClient(veri.ayar("internetKontrolSunucusu"), Convert.ToInt32(veri.ayar("internetKontrolPortu")));
                 client.Close();
                 return true;
             } catch { return false; } 

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace BeldaNo
+{
+    public class frmAna2 : Form
+    {
+        public frmAna2() { throw new NotImplementedException("#7"); }
+    }
+}
