@@ -1,0 +1,35 @@
+// Stand-in for the updater program "Oto Güncelleme Mobil.exe" that frmGiris starts from the
+// program's folder. It installs nothing: it records the server's pending 'Mobil' updates as
+// installed in the local tblGuncellemekontrol and starts the program again.
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Data.SqlServerCe;
+using System.Diagnostics;
+using System.IO;
+
+class OtoGuncelleme
+{
+    static void Main()
+    {
+        string klasor = AppDomain.CurrentDomain.BaseDirectory;
+        string program = Path.Combine(klasor, "BeldaNo.exe");
+        string sunucu = ConfigurationManager.OpenExeConfiguration(program).AppSettings.Settings["sunucuBaglantisi"].Value;
+        using (SqlCeConnection yerel = new SqlCeConnection("Data Source=" + Path.Combine(klasor, "BeldaNo.sdf") + ";Default Timeout=30"))
+        using (SqlConnection baglanti = new SqlConnection(sunucu))
+        {
+            yerel.Open();
+            baglanti.Open();
+            using (SqlDataReader rd = new SqlCommand("select guncellemeNo from tblGuncelleme where ortam = 'Mobil'", baglanti).ExecuteReader())
+            {
+                while (rd.Read())
+                {
+                    SqlCeCommand kaydet = new SqlCeCommand("insert into tblGuncellemekontrol(guncellemeNo) select @no where not exists (select 1 from tblGuncellemekontrol where guncellemeNo = @no)", yerel);
+                    kaydet.Parameters.AddWithValue("@no", rd["guncellemeNo"].ToString());
+                    kaydet.ExecuteNonQuery();
+                }
+            }
+        }
+        Process.Start(new ProcessStartInfo(program) { UseShellExecute = false });
+    }
+}
