@@ -262,7 +262,7 @@ namespace BeldaNo
                     // transaction type, and this row records it as debit with type 'Tahsilat';
                     // both share the same bank transaction id.
                     veriCE.cmd("Insert into tblAcikHesap(_acikHesapid, ticaretAyrintiid, _ticaretAyrintiid, cariid, _cariid, kayitTarihi, odemeTarihi, borc, alacak, islemTuru, islemTuru2, aciklama, belgeNo, firmaid, subeid, kullaniciid, bankaislemid, yeri) values(" +
-                     _acikHesapid + 1 + ", " +
+                     (Convert.ToInt32(_acikHesapid) + 1) + ", " +
                      ticaretAyrintiid + ", " + _ticaretAyrintiid + ", " +
                      cariid + ", " + _cariid + ", '" +
                      dtislemTarihi.Value + "','" + dtislemTarihi.Value + "', '" + txtTutar.Text.Replace(",", ".") + "', 0, 'Postan', 'Tahsilat', '" +

@@ -4,18 +4,20 @@
 using System;
 using System.Configuration;
 using System.Data.SqlClient;
-using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using Mono.Data.Sqlite;
 
 class OtoGuncelleme
 {
     static void Main()
     {
-        string klasor = AppDomain.CurrentDomain.BaseDirectory;
+        // frmGiris names it with a Windows path separator; the folder is the one before it.
+        string klasor = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location.Replace('\\', '/'));
         string program = Path.Combine(klasor, "BeldaNo.exe");
         string sunucu = ConfigurationManager.OpenExeConfiguration(program).AppSettings.Settings["sunucuBaglantisi"].Value;
-        using (SqlCeConnection yerel = new SqlCeConnection("Data Source=" + Path.Combine(klasor, "BeldaNo.sdf") + ";Default Timeout=30"))
+        using (SqliteConnection yerel = new SqliteConnection("Data Source=" + Path.Combine(klasor, "BeldaNo.sdf") + ";Default Timeout=30"))
         using (SqlConnection baglanti = new SqlConnection(sunucu))
         {
             yerel.Open();
@@ -24,7 +26,7 @@ class OtoGuncelleme
             {
                 while (rd.Read())
                 {
-                    SqlCeCommand kaydet = new SqlCeCommand("insert into tblGuncellemekontrol(guncellemeNo) select @no where not exists (select 1 from tblGuncellemekontrol where guncellemeNo = @no)", yerel);
+                    SqliteCommand kaydet = new SqliteCommand("insert into tblGuncellemekontrol(guncellemeNo) select @no where not exists (select 1 from tblGuncellemekontrol where guncellemeNo = @no)", yerel);
                     kaydet.Parameters.AddWithValue("@no", rd["guncellemeNo"].ToString());
                     kaydet.ExecuteNonQuery();
                 }

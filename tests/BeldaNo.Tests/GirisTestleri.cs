@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -59,6 +61,58 @@ namespace BeldaNo.Tests
             Assert.DoesNotContain(typeof(frmAna2), girisYap("plasiyer", "yanlis", false, ("Kullanıcı adı veya şifre yanlış.", DialogResult.OK)));
             Assert.DoesNotContain(typeof(frmAna2), girisYap("eskidemo", "1234", false, ("Demo süreniz bitmiştir.", DialogResult.OK)));
             Assert.Equal("0", veriCE.getdatacell("select count(*) from sqlite_master"));
+        }
+    
+        [Fact]
+        public void HafizadanGirisSaklananKullaniciyiAcarVeUcDurumuReddeder()
+        {
+            Ortam.GirisYap();
+            Assert.Contains(typeof(frmAna2), girisYap("plasiyer", "1234", true));
+            Assert.DoesNotContain(typeof(frmAna2), girisYap("plasiyer", "yanlis", true, ("Giriş Başarısız", DialogResult.OK)));
+            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('izinsiz', '1234', 1, 1, 3, '0', 30, '1')");
+            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('eskidemo', '1234', 1, 1, 2, '1', -3, '1')");
+            Assert.DoesNotContain(typeof(frmAna2), girisYap("izinsiz", "1234", true, ("Giriş İzniniz bulunmamaktadır.", DialogResult.OK)));
+            Assert.DoesNotContain(typeof(frmAna2), girisYap("eskidemo", "1234", true, ("Demo Süreniz Bitmiş", DialogResult.OK)));
+        }
+
+        private static bool guncelleyiciCalisiyor()
+        {
+            Process p = Process.Start(new ProcessStartInfo("pgrep", "-f \"Oto Güncelleme Mobil.exe|net48/BeldaNo.exe\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            p.WaitForExit();
+            return p.ExitCode == 0;
+        }
+
+        private static void guncellemeKontrolu()
+        {
+            Ortam.Calistir(() =>
+            {
+                frmGiris giris = new frmGiris();
+                giris.Show();
+                Ortam.Alan<Thread>(giris, "kanal").Join();
+                Ortam.Kapat();
+            });
+        }
+
+        [Fact]
+        public void GuncelleyiciYalnizcaKaydedilmemisGuncellemedeBaslar()
+        {
+            Ortam.GirisYap();
+            veri.cmd("insert into tblGuncelleme(guncellemeNo, ortam) values('G1', 'Mobil')");
+            veriCE.cmd("insert into tblGuncellemekontrol(guncellemeNo) values('G1')");
+            guncellemeKontrolu();
+            Assert.False(guncelleyiciCalisiyor());
+
+            veriCE.cmd("delete from tblGuncellemekontrol");
+            guncellemeKontrolu();
+            for (int i = 0; veriCE.getdatacell("select count(*) from tblGuncellemekontrol where guncellemeNo = 'G1'") != "1"; i++)
+            {
+                Assert.True(i < 300, "the updater recorded nothing");
+                Thread.Sleep(100);
+            }
+            Process.Start("pkill", "-f net48/BeldaNo.exe").WaitForExit();
+            // The check ends the program with Application.Exit, whose quit message waits in the
+            // UI thread's queue.
+            Ortam.Calistir(() => Application.DoEvents());
         }
     }
 }
