@@ -1,0 +1,243 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BeldaNo.Tests
+{
+    public class TicaretTestleri
+    {
+        public static frmTicaret ac(frmTicaret.formTipi tip)
+        {
+            frmTicaret f = new frmTicaret(tip);
+            f.Show();
+            return f;
+        }
+
+        public static void cariSec(Form f, string ad)
+        {
+            ComboBox cmb = Ortam.Alan<ComboBox>(f, "cmbCariler");
+            cmb.SelectedIndex = cmb.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(ad);
+        }
+
+        /// <summary>
+        /// A barcode ending in '#', as the handheld's scanner sends it.
+        /// </summary>
+        public static void barkodOkut(frmTicaret f, string barkod, string miktar = "1")
+        {
+            Ortam.Alan<TextBox>(f, "txtMiktar").Text = miktar;
+            Ortam.Alan<TextBox>(f, "txtBarkod").Text = barkod + "#";
+        }
+
+        public static DataTable liste(frmTicaret f) { return Ortam.Alan<DataTable>(f, "dataTable"); }
+        public static string tutar(frmTicaret f) { return Ortam.Alan<TextBox>(f, "txtTutar").Text; }
+
+        private static void satirSec(frmTicaret f, int satir)
+        {
+            Ortam.Alan<DataGrid>(f, "dgTicaret").CurrentCell = new DataGridCell(satir, 0);
+            Ortam.Tikla(f, "dgTicaret_Click");
+        }
+
+        [Fact]
+        public void SatisUcAramaTipiyleEklerAyniUrunuArtirirVePesinKaydeder()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                cariSec(f, "Ahmet Yılmaz");
+                barkodOkut(f, "8690000000011");
+                barkodOkut(f, "8690000000011", "2");
+                Ortam.Tikla(f, "btnAramaTipiUrunAdi_Click");
+                ComboBox urunler = Ortam.Alan<ComboBox>(f, "cmbUrunAdi");
+                urunler.SelectedIndex = urunler.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Şeker 5 kg");
+                Ortam.Tikla(f, "btnAramaTipiStokKodu_Click");
+                Ortam.Alan<TextBox>(f, "txtStokKodu").Text = "STK003#";
+                Assert.Equal(3, liste(f).Rows.Count);
+                Assert.Equal(3.0, liste(f).Rows[0]["miktar"]);
+                Assert.Equal("162", liste(f).Rows[1]["toplam"]);
+                Assert.Equal("712", tutar(f));
+                Ortam.Tikla(f, "btnPesin_Click");
+                Assert.Equal(0, liste(f).Rows.Count);
+                Ortam.Kapat();
+            });
+            Assert.Equal("712", veriCE.getdatacell("select genelTop from tblTicaretAyrinti where islemTuru = 'Faturasız Satış' and cariid = 1"));
+            Assert.Equal("-3", veriCE.getdatacell("select miktar from tblTicaret where stokid = 1"));
+            Assert.Equal("47", veriCE.getdatacell("select canliStok from tblStokkart where stokid = 1"));
+            Assert.Equal("712", veriCE.getdatacell("select alacak from tblAcikHesap where islemTuru2 = 'Satış'"));
+        }
+
+        [Fact]
+        public void MiktarFiyatIskontoSilVeGenelIskontoToplamiDegistirir()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                Ortam.Tikla(f, "btnCarisizislem_Click");
+                barkodOkut(f, "8690000000011");
+                barkodOkut(f, "8690000000035");
+                satirSec(f, 0);
+                Ortam.Alan<TextBox>(f, "txtMiktar").Text = "5";
+                Ortam.Tikla(f, "btnMiktarDuzelt_Click");
+                Assert.Equal("750", tutar(f));
+                satirSec(f, 0);
+                Ortam.Tikla(f, "btnBirimFiyatDegis_Click");
+                Ortam.Alan<TextBox>(f, "txtBirimFiyatDegis").Text = "80";
+                Ortam.Alan<TextBox>(f, "txtIsk1Degis").Text = "10";
+                Ortam.Tikla(f, "btnFiyatDegistirKaydet_Click");
+                Assert.Equal("610", tutar(f));
+                Ortam.Alan<TextBox>(f, "txtiskonto").Text = "10";
+                Assert.Equal("600", tutar(f));
+                satirSec(f, 1);
+                Ortam.Tikla(f, "btnSil_Click");
+                Assert.Equal(1, liste(f).Rows.Count);
+                Assert.Equal("350", tutar(f));
+                Ortam.Tikla(f, "btnPesin_Click");
+                Ortam.Kapat();
+            }, ("listeden silinsinmi", DialogResult.Yes));
+            Assert.Equal("0", veriCE.getdatacell("select cariid + _cariid from tblTicaretAyrinti"));
+            Assert.Equal("-10", veriCE.getdatacell("select iskonto from tblTicaretAyrinti"));
+        }
+
+        [Fact]
+        public void AlisStoguArtirirIptalHicbirSeyKaydetmez()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizAlis);
+                cariSec(f, "Ahmet Yılmaz");
+                barkodOkut(f, "8690000000011", "10");
+                Assert.Equal("800", tutar(f));
+                Ortam.Tikla(f, "btnPesin_Click");
+                barkodOkut(f, "8690000000011");
+                Ortam.Tikla(f, "btnislemiiptalEt_Click");
+                Assert.Equal(0, liste(f).Rows.Count);
+                Ortam.Kapat();
+            }, ("İşlem iptal edilsinmi?", DialogResult.Yes));
+            Assert.Equal("60", veriCE.getdatacell("select canliStok from tblStokkart where stokid = 1"));
+            Assert.Equal("1", veriCE.getdatacell("select count(*) from tblTicaretAyrinti"));
+        }
+
+        [Fact]
+        public void AcikHesapPesinatliSatisBakiyeyiBorcluYapar()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                cariSec(f, "Ahmet Yılmaz");
+                barkodOkut(f, "8690000000011");
+                Ortam.Tikla(f, "btnAcikHesap_Click");
+                frmTahsilatOdeme odeme = Application.OpenForms.OfType<frmTahsilatOdeme>().Single();
+                Ortam.Alan<TextBox>(odeme, "txtBelgeNo").Text = "30";
+                Ortam.Tikla(odeme, "btnKaydet_Click");
+                Ortam.Kapat();
+            });
+            Assert.Equal("-70", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
+            Assert.Equal("Borçlu", veriCE.getdatacell("select bakiyeDurumu from tblCariBilgileri where cariid = 1"));
+            Assert.Equal("30", veriCE.getdatacell("select borc from tblAcikHesap where islemTuru2 = 'Tahsilat'"));
+        }
+
+        [Fact]
+        public void PosSatisiArdisikIkiCariHareketYazar()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                cariSec(f, "Ahmet Yılmaz");
+                barkodOkut(f, "8690000000011");
+                Ortam.Tikla(f, "btnPos_Click");
+                frmPosileTahsilat pos = Application.OpenForms.OfType<frmPosileTahsilat>().Single();
+                Ortam.Alan<ComboBox>(pos, "cmbTaksit").SelectedIndex = 0;
+                Ortam.Tikla(pos, "btnislemiBitir_Click");
+                Ortam.Kapat();
+            });
+            Assert.Equal("1,2", veriCE.getdatacell("select group_concat(_acikHesapid) from (select _acikHesapid from tblAcikHesap order by _acikHesapid)"));
+            Assert.Equal("100", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
+        }
+
+        [Fact]
+        public void AnaMenuSecilenTipteIslemAcarVeKayitliIslemYazdirmaModundaAcilir()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmAna2 ana = new frmAna2();
+                ana.Show();
+                Ortam.Tikla(ana, "btnFaturaliSatis_Click");
+                frmTicaret f = Application.OpenForms.OfType<frmTicaret>().Single();
+                Assert.Equal("Faturalı Satış", f.Text);
+                cariSec(f, "Ayşe Demir");
+                barkodOkut(f, "8690000000011", "2");
+                Ortam.Tikla(f, "btnCiktiFaturaAyarlari_Click");
+                f._faturaBilgileri.txtFaturaAciklamasi.Text = "Kapıya teslim";
+                Ortam.Tikla(f._faturaBilgileri, "btnTamam_Click");
+                Ortam.Tikla(f, "btnislemiBitir_Click");
+                f.Dispose();
+
+                Ortam.Tikla(ana, "frmAna2_Activated");
+                Ortam.Alan<ListBox>(ana, "lstislemler").SelectedIndex = 0;
+                Ortam.Tikla(ana, "btnYazdirmaModu_Click");
+                frmTicaret yazdir = Application.OpenForms.OfType<frmTicaret>().Single();
+                Assert.Equal("Yazdırma Modu", yazdir.Text);
+                Assert.Equal(2.0, liste(yazdir).Rows[0]["miktar"]);
+                Assert.Equal("200", tutar(yazdir));
+                Ortam.Kapat();
+            });
+            Assert.Equal("Kapıya teslim", veriCE.getdatacell("select faturaAciklamasi from tblTicaretAyrinti"));
+        }
+
+        [Fact]
+        public void HizliEklenenCariVeUrunHemenSatilir()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                Ortam.Tikla(f, "btnCariEkle_Click");
+                frmHizlicariekle cari = Application.OpenForms.OfType<frmHizlicariekle>().Single();
+                Ortam.Tikla(cari, "btnKaydet_Click");
+                Ortam.Alan<TextBox>(cari, "txtAdi").Text = "Mehmet";
+                Ortam.Alan<TextBox>(cari, "txtSoyadi").Text = "Kaya";
+                Ortam.Tikla(cari, "btnKaydet_Click");
+                Assert.Equal("Mehmet Kaya", Ortam.Alan<ComboBox>(f, "cmbCariler").Text);
+
+                Ortam.Tikla(f, "btnUrunEkle1_Click");
+                frmHizliUrunekle urun = Application.OpenForms.OfType<frmHizliUrunekle>().Single();
+                Ortam.Alan<TextBox>(urun, "txtUrunAdi").Text = "Peynir";
+                Ortam.Alan<TextBox>(urun, "txtBarkod").Text = "111";
+                Ortam.Alan<TextBox>(urun, "txtFiyat").Text = "abc";
+                Ortam.Tikla(urun, "btnKaydet_Click");
+                Ortam.Alan<TextBox>(urun, "txtFiyat").Text = "45.5";
+                Ortam.Tikla(urun, "btnKaydet_Click");
+                barkodOkut(f, "111");
+                Assert.Equal("45.5", tutar(f));
+                Ortam.Tikla(f, "btnPesin_Click");
+                Ortam.Kapat();
+            }, ("Cari adını girmediniz", DialogResult.OK), ("Geçersiz Fiyat", DialogResult.OK));
+            Assert.Equal("Mehmet Kaya|45.5", veriCE.getdatacell("select adiSoyadi || '|' || genelTop from tblTicaretAyrinti where cariid = 0 and _cariid = 1"));
+        }
+
+        [Fact]
+        public void TutarKutusunaYazilanHarfDusurulur()
+        {
+            Ortam.GirisYap();
+            Ortam.Calistir(() =>
+            {
+                frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
+                MethodInfo tus = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                KeyPressEventArgs harf = new KeyPressEventArgs('a'), rakam = new KeyPressEventArgs('5');
+                tus.Invoke(Ortam.Alan<TextBox>(f, "txtiskonto"), new object[] { harf });
+                tus.Invoke(Ortam.Alan<TextBox>(f, "txtiskonto"), new object[] { rakam });
+                Assert.True(harf.Handled);
+                Assert.False(rakam.Handled);
+                Ortam.Kapat();
+            });
+        }
+    }
+}
