@@ -18,6 +18,8 @@ namespace BeldaNo.Tests
                 frmGiris giris = new frmGiris();
                 giris.Show();
                 Ortam.Tikla(giris, "btnGiris_Click");
+                Ortam.Tikla(giris, "menuItem2_Click");
+                Assert.Equal(firma.programAdi, Application.OpenForms.OfType<frmHakkinda>().Single().Controls["lblProgramAdi"].Text);
                 Ortam.Kapat();
             }, ("Kullanıcı adını girmediniz", DialogResult.OK));
         }

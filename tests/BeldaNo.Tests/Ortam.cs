@@ -70,8 +70,8 @@ namespace BeldaNo.Tests
                 finally { zamanlayici.Dispose(); bitti.Set(); }
             });
             Assert.True(bitti.Wait(TimeSpan.FromMinutes(2)), "UI step did not end");
-            if (hata != null) ExceptionDispatchInfo.Capture(hata).Throw();
             Assert.True(beklenmeyen.Count == 0, "Unexpected message box: " + string.Join(" | ", beklenmeyen));
+            if (hata != null) ExceptionDispatchInfo.Capture(hata).Throw();
             Assert.True(beklenen.Count == 0, "Message box not shown: " + string.Join(" | ", beklenen.Select(b => b.metin)) + "; seen: " + string.Join(" | ", gorulen));
             return gorulen;
         }
