@@ -54,6 +54,8 @@ namespace BeldaNo.Tests
             Assert.Equal("Merkez", subeBilgileri.subeAdi);
             Assert.Equal("yazici.txt", ayarlar.Yazıcı_Portu);
             Assert.Equal("80", yazdirma.lDegisken[1].kagitBoyutu_Genislik);
+            guncelle.tablolariOlustur();
+            Assert.Equal("3", veriCE.getdatacell("select count(*) from tblStokkart where firmaid = 1"));
         }
 
         [Fact]

@@ -239,5 +239,38 @@ namespace BeldaNo.Tests
                 Ortam.Kapat();
             });
         }
+    
+        /// <summary>
+        /// Each type that the main menu opens saves with İşlemi Bitir (Kredi Kartı for a billed
+        /// purchase) and moves the stock by its sign: sales down, purchases up.
+        /// </summary>
+        [Fact]
+        public void HerTipKendiIsaretiyleStokOynatir()
+        {
+            Ortam.GirisYap();
+            var tipler = new[] { ("btnTeklif_Click", "btnislemiBitir_Click", -1), ("btnSiparis_Click", "btnislemiBitir_Click", 1),
+                ("btnUrunTransferi_Click", "btnislemiBitir_Click", 1), ("btnSatisiade_Click", "btnislemiBitir_Click", 1),
+                ("btnAlisiade_Click", "btnislemiBitir_Click", -1), ("btnStokCikis_Click", "btnislemiBitir_Click", -1),
+                ("btnFaturaliAlis_Click", "btnKrediKarti_Click", 1) };
+            foreach (var tip in tipler)
+            {
+                string once = veriCE.getdatacell("select canliStok from tblStokkart where stokid = 3");
+                Ortam.Calistir(() =>
+                {
+                    frmAna2 ana = new frmAna2();
+                    ana.Show();
+                    Ortam.Tikla(ana, tip.Item1);
+                    frmTicaret f = Application.OpenForms.OfType<frmTicaret>().Single();
+                    if (Ortam.Alan<Panel>(f, "pnlCari").Visible)
+                        cariSec(f, "Ahmet Yılmaz");
+                    barkodOkut(f, "8690000000035", "2");
+                    Ortam.Tikla(f, tip.Item2);
+                    Assert.Equal(0, liste(f).Rows.Count);
+                    Ortam.Kapat();
+                });
+                Assert.Equal(Convert.ToDouble(once) + 2 * tip.Item3, Convert.ToDouble(veriCE.getdatacell("select canliStok from tblStokkart where stokid = 3")));
+            }
+            Assert.Equal("7", veriCE.getdatacell("select count(*) from tblTicaretAyrinti"));
+        }
     }
 }
