@@ -240,6 +240,7 @@ namespace BeldaNo
             this.Menu = this.mainMenu1;
             this.Name = "frmAna2";
             this.Text = "Ana Menü";
+            this.Load += new System.EventHandler(this.frmAna2_Activated);
             this.Activated += new System.EventHandler(this.frmAna2_Activated);
             this.ResumeLayout(false);
         }
@@ -316,7 +317,8 @@ namespace BeldaNo
         }
 
         /// <summary>
-        /// Lists the firm's saved transactions, newest first, each with both of its ids.
+        /// Lists the firm's saved transactions, newest first, each with both of its ids; on the first
+        /// showing as well, since a display without a window manager raises no Activated.
         /// </summary>
         private void frmAna2_Activated(object sender, EventArgs e)
         {

@@ -80,7 +80,7 @@ namespace BeldaNo
 
         /// <summary>
         /// Opened from a sale: the customer, date and amount come from the caller and are locked,
-        /// and islemTipi and aciklama are kept for the ledger rows.
+        /// islemTipi is kept for the ledger rows, and aciklama fills the description that they carry.
         /// </summary>
         public frmPosileTahsilat(int cariid, int _cariid, string cariAdiSoyadi, string tutari, string islemTipi, DateTime islemTarihi, int ticaretAyrintiid, int _ticaretAyrintiid, string aciklama)
         {
@@ -113,6 +113,7 @@ namespace BeldaNo
             this.txtTutar.Text = tutari;
             this.txtTutar.Enabled = false;
             this.aciklama = aciklama;
+            this.txtAciklama.Text = aciklama;
         }
 
         private void cmbCarilistele()
@@ -285,7 +286,9 @@ namespace BeldaNo
                 //      cari bakiyeleri düzeltiliyor
                 //*******************************************
 
-                veriCE.cmd("Update tblCariBilgileri set bakiye = bakiye + (" + txtTutar.Text.Replace(",", ".") + ") where firmaid = " + firma.firmaid + " and ((" + cariid + "!=0 and cariid = " + cariid + ") or (" + _cariid + "!=0 and _cariid = " + _cariid + "))");
+                // The balance follows the rows: those of a sale cancel out, a collection raises it.
+                if (_ticaretAyrintiid == 0 && ticaretAyrintiid == 0)
+                    veriCE.cmd("Update tblCariBilgileri set bakiye = bakiye + (" + txtTutar.Text.Replace(",", ".") + ") where firmaid = " + firma.firmaid + " and ((" + cariid + "!=0 and cariid = " + cariid + ") or (" + _cariid + "!=0 and _cariid = " + _cariid + "))");
                 // These three updates restate the balance status for every customer row in the
                 // table, not only the one paid here.
                 veriCE.cmd("Update tblCariBilgileri set bakiyeDurumu = 'Alacaklı' where bakiye>0");

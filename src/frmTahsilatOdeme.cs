@@ -110,6 +110,7 @@ namespace BeldaNo
             lblBelgeNo.Text = "Peşinat";
 
             this.aciklama = aciklama;
+            this.txtAciklama.Text = aciklama;
 
             // Printing and preview are disabled here, so a receipt can be produced only from the
             // default constructor's path.
@@ -265,9 +266,8 @@ namespace BeldaNo
                 MessageBox.Show("İşlem yapılacak cariyi seçin.",  firma.programAdi);
                 return false;
             }
-            // Only the literal text "0" is rejected. Values such as "0,00" or an empty box get
-            // past this check.
-            if (txtTutar.Text == "0")
+            // An empty box and a zero amount, such as "0,00", are refused.
+            if (txtTutar.Text == "" || Convert.ToDouble(txtTutar.Text.Replace(",", ".")) == 0)
             {
                 MessageBox.Show("Tutar Girmediniz",  firma.programAdi);
                 return false;

@@ -253,7 +253,6 @@ namespace BeldaNo
                 btnAcikHesap.Enabled = false;
                 miktarCarpani = -1;
             }
-            _faturaBilgileri = new frmFaturaAyarlari();
         }
         
         private void tabloyuOlustur()
@@ -1364,7 +1363,7 @@ namespace BeldaNo
                     String[] txtArrayparcali = txtTutar.Text.Split('.');
                     yazisi = "[" + islemler.sayiyiYaziyacevir(txtArrayparcali[0].ToString() )+ " TL ";
                     if (txtArrayparcali.Length > 1)
-                        yazisi = yazisi+islemler.sayiyiYaziyacevir(txtArrayparcali[1].ToString()) +" Kr.";
+                        yazisi = yazisi+islemler.sayiyiYaziyacevir((txtArrayparcali[1] + "0").Substring(0, 2)) +" Kr.";
                     yazisi+=" ]";
                     vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X)-(s(lDegisken.kagitBoyutu_Genislik)/2), s(lDegisken.toplamlar_Y) + 3, yazisi);
                 }

@@ -22,14 +22,14 @@ namespace BeldaNo
             char[] harflerim = e.KeyChar.ToString().ToCharArray();
             for (int i = 0; i < harflerim.Length; i++)
             {
-                // Digits, backspace (8), comma and dot pass through; Handled = true drops any
-                // other key.
+                // Digits, backspace (8), comma and dot pass through, a comma typed as the point;
+                // Handled = true drops any other key.
                 if ((harflerim[i] > 57 || harflerim[i] < 48) && harflerim[i] != 8 && (harflerim[i] != ',') && harflerim[i] != '.')
                 {
                     e.Handled = true;
                 }
                 else {
-                    if (harflerim[i] == ',') harflerim[i] = '.';
+                    if (harflerim[i] == ',') e.KeyChar = '.';
                 }
             }
         }

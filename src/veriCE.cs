@@ -14,9 +14,14 @@ namespace BeldaNo
         public static string StartupPath = Path.GetDirectoryName(typeof(veriCE).Assembly.Location);
         public static string connectionString = "";
 
+        /// <summary>
+        /// Points at BeldaNo.sdf beside the program; the handheld's database comes with its tables,
+        /// so they are made here when missing.
+        /// </summary>
         public static void connectionStringOlustur()
         {
             connectionString = "Data Source=" + Path.Combine(StartupPath, "BeldaNo.sdf") + ";Default Timeout=30";
+            guncelle.tablolariOlustur();
         }
 
         private static SqlCeConnection baglantiAc()

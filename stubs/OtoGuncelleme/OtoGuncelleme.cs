@@ -17,7 +17,7 @@ class OtoGuncelleme
         string klasor = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location.Replace('\\', '/'));
         string program = Path.Combine(klasor, "BeldaNo.exe");
         string sunucu = ConfigurationManager.OpenExeConfiguration(program).AppSettings.Settings["sunucuBaglantisi"].Value;
-        using (SqliteConnection yerel = new SqliteConnection("Data Source=" + Path.Combine(klasor, "BeldaNo.sdf") + ";Default Timeout=30"))
+        using (SqliteConnection yerel = new SqliteConnection("Data Source=" + Path.Combine(klasor, "BeldaNo.sdf") + ";Default Timeout=30;Journal Mode=WAL"))
         using (SqlConnection baglanti = new SqlConnection(sunucu))
         {
             yerel.Open();

@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,9 +30,15 @@ namespace BeldaNo.Tests
                 Ortam.Alan<TextBox>(f, "txtMiktar").Text = "3";
                 Ortam.Alan<TextBox>(f, "txtStokKodu").Text = "STK002#";
                 Assert.Equal(0, TicaretTestleri.liste(f).Rows.Count);
+                // The refusal leaves its reader open, as does this one, kept from the collector
+                // that may close the other; the next write still goes through.
+                SqlCeDataReader acik = veriCE.getdatareader("select urunAdi from tblStokkart");
+                acik.Read();
+                ayarla("Faturasız Satış", "rdStokKontroluYapma");
+                GC.KeepAlive(acik);
                 Ortam.Kapat();
             }, ("Bundan dolayı satış yapamazsınız.", DialogResult.OK));
-            Assert.Equal("2", veriCE.getdatacell("select deger from tblAyarlar where ayarAdi = 'Faturasız_Satış_Stok_Kontrolleri_Tipi'"));
+            Assert.Equal("0", veriCE.getdatacell("select deger from tblAyarlar where ayarAdi = 'Faturasız_Satış_Stok_Kontrolleri_Tipi'"));
         }
     }
 }

@@ -19,7 +19,9 @@ namespace BeldaNo.Tests
                 giris.Show();
                 Ortam.Tikla(giris, "btnGiris_Click");
                 Ortam.Tikla(giris, "menuItem2_Click");
-                Assert.Equal(firma.programAdi, Application.OpenForms.OfType<frmHakkinda>().Single().Controls["lblProgramAdi"].Text);
+                frmHakkinda hakkinda = Application.OpenForms.OfType<frmHakkinda>().Single();
+                Assert.Equal(firma.programAdi, hakkinda.Controls["lblProgramAdi"].Text);
+                Assert.Equal("Sürüm 1.0.0", hakkinda.Controls["lblSurum"].Text);
                 Ortam.Kapat();
             }, ("Kullanıcı adını girmediniz", DialogResult.OK));
         }
@@ -64,7 +66,8 @@ namespace BeldaNo.Tests
             Ortam.Hazirla();
             Assert.DoesNotContain(typeof(frmAna2), girisYap("plasiyer", "yanlis", false, ("Kullanıcı adı veya şifre yanlış.", DialogResult.OK)));
             Assert.DoesNotContain(typeof(frmAna2), girisYap("eskidemo", "1234", false, ("Demo süreniz bitmiştir.", DialogResult.OK)));
-            Assert.Equal("0", veriCE.getdatacell("select count(*) from sqlite_master"));
+            Assert.Equal("0", veriCE.getdatacell("select (select count(*) from tblFirmaBilgileri) + (select count(*) from tblStokkart)"));
+            Assert.DoesNotContain(typeof(frmAna2), girisYap("plasiyer", "1234", true, ("Giriş Başarısız", DialogResult.OK)));
         }
     
         [Fact]
@@ -79,9 +82,14 @@ namespace BeldaNo.Tests
             Assert.DoesNotContain(typeof(frmAna2), girisYap("eskidemo", "1234", true, ("Demo Süreniz Bitmiş", DialogResult.OK)));
         }
 
+        /// <summary>
+        /// The updater, or the program that it starts again, from the tests' own folder.
+        /// </summary>
+        private static readonly string guncelleyiciVeProgram = "\"" + Ortam.Klasor.TrimEnd('/') + ".(Oto Güncelleme Mobil|BeldaNo).exe\"";
+
         private static bool guncelleyiciCalisiyor()
         {
-            Process p = Process.Start(new ProcessStartInfo("pgrep", "-f \"Oto Güncelleme Mobil.exe|net48/BeldaNo.exe\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            Process p = Process.Start(new ProcessStartInfo("pgrep", "-f " + guncelleyiciVeProgram) { UseShellExecute = false, RedirectStandardOutput = true });
             p.WaitForExit();
             return p.ExitCode == 0;
         }
@@ -113,7 +121,7 @@ namespace BeldaNo.Tests
                 Assert.True(i < 300, "the updater recorded nothing");
                 Thread.Sleep(100);
             }
-            Process.Start("pkill", "-f net48/BeldaNo.exe").WaitForExit();
+            Process.Start("pkill", "-f " + guncelleyiciVeProgram).WaitForExit();
             // The check ends the program with Application.Exit, whose quit message waits in the
             // UI thread's queue.
             Ortam.Calistir(() => Application.DoEvents());

@@ -18,7 +18,11 @@ namespace BeldaNo.Tests
                 frmTahsilatOdeme f = new frmTahsilatOdeme();
                 f.Show();
                 TicaretTestleri.cariSec(f, "Ayşe Demir");
-                Ortam.Tikla(f, "btnKaydet_Click");
+                foreach (string bos in new[] { "", "0,00" })
+                {
+                    Ortam.Alan<TextBox>(f, "txtTutar").Text = bos;
+                    Ortam.Tikla(f, "btnKaydet_Click");
+                }
                 Ortam.Alan<TextBox>(f, "txtTutar").Text = "200";
                 Ortam.Tikla(f, "btnKaydet_Click");
                 Assert.Equal("Alacaklı", veriCE.getdatacell("select bakiyeDurumu from tblCariBilgileri where cariid = 2"));
@@ -26,7 +30,8 @@ namespace BeldaNo.Tests
                 Ortam.Alan<TextBox>(f, "txtTutar").Text = "100";
                 Ortam.Tikla(f, "btnKaydet_Click");
                 Ortam.Kapat();
-            }, ("Tutar Girmediniz", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK));
+            }, ("Tutar Girmediniz", DialogResult.OK), ("Tutar Girmediniz", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK));
+            Assert.Equal("2", veriCE.getdatacell("select count(*) from tblAcikHesap"));
             Assert.Equal("-50.0|Borçlu", veriCE.getdatacell("select bakiye || '|' || bakiyeDurumu from tblCariBilgileri where cariid = 2"));
         }
 
@@ -79,13 +84,13 @@ namespace BeldaNo.Tests
             Ortam.GirisYap();
             Ortam.Calistir(() =>
             {
-                foreach (var hareket in new[] { Tuple.Create("Ayşe Demir", "11", 1), Tuple.Create("Ahmet Yılmaz", "22", 2), Tuple.Create("Ayşe Demir", "33", 3) })
+                foreach (var hareket in new[] { Tuple.Create("Ayşe Demir", "11", new DateTime(2025, 12, 20)), Tuple.Create("Ahmet Yılmaz", "22", new DateTime(2026, 1, 5)), Tuple.Create("Ayşe Demir", "33", new DateTime(2026, 2, 3)) })
                 {
                     frmTahsilatOdeme f = new frmTahsilatOdeme();
                     f.Show();
                     TicaretTestleri.cariSec(f, hareket.Item1);
                     Ortam.Alan<TextBox>(f, "txtTutar").Text = hareket.Item2;
-                    Ortam.Alan<DateTimePicker>(f, "dtislemTarihi").Value = new DateTime(2026, 12, hareket.Item3);
+                    Ortam.Alan<DateTimePicker>(f, "dtislemTarihi").Value = hareket.Item3;
                     Ortam.Tikla(f, "btnKaydet_Click");
                     f.Dispose();
                 }
@@ -130,6 +135,7 @@ namespace BeldaNo.Tests
                 TicaretTestleri.cariSec(f, "Ahmet Yılmaz");
                 TicaretTestleri.barkodOkut(f, "8690000000011");
                 TicaretTestleri.barkodOkut(f, "8690000000035");
+                Ortam.Alan<TextBox>(f, "txtiskonto").Text = "88.5";
                 Ortam.Tikla(f, "btnYazdirFatura_Click");
                 Ortam.Kapat();
             });
@@ -138,7 +144,7 @@ namespace BeldaNo.Tests
             Assert.StartsWith("  Sayin Ahmet Yilmaz Konak Izmir", fatura[5]);
             Assert.Equal("  V.D.: Konak                           V.N.: 1111111111", fatura[9]);
             Assert.StartsWith("  Cay 1 kg", fatura[14]);
-            Assert.Equal("          [üçyüzelli TL  ]                        Toplam:350.00 TL", fatura[48]);
+            Assert.Equal("          [ikiyüzaltmışbir TL elli Kr. ]          Toplam:261.50 TL", fatura[48]);
         }
     }
 }

@@ -18,12 +18,14 @@ namespace BeldaNo.Tests
 {
     /// <summary>
     /// Runs each test's steps on one UI thread, answers the message boxes that a test expects,
-    /// starts the server stand-in anew and clears the local database.
+    /// starts the server stand-in anew on the tests' own port (BeldaNo.exe.config here) and clears
+    /// the local database.
     /// </summary>
     static class Ortam
     {
         public static readonly string Klasor = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly BlockingCollection<Action> kuyruk = new BlockingCollection<Action>();
+        private static Process sunucu;
         private static readonly FieldInfo kutuMetni = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic).GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
         static Ortam()
@@ -37,6 +39,7 @@ namespace BeldaNo.Tests
             arayuz.SetApartmentState(ApartmentState.STA);
             arayuz.Start();
             AppDomain.CurrentDomain.ProcessExit += (s, e) => SunucuyuDurdur();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) => SunucuyuDurdur();
         }
 
         /// <summary>
@@ -90,13 +93,16 @@ namespace BeldaNo.Tests
         }
 
         /// <summary>
-        /// Ends the server stand-in on the configured port, this run's or one left by another.
+        /// Ends the server stand-in that this run started, by its id.
         /// </summary>
         public static void SunucuyuDurdur()
         {
-            Process.Start("pkill", "-f \"Sunucu.exe " + veri.ayar("internetKontrolPortu") + "\"").WaitForExit();
-            for (int i = 0; islemler.internetVarmi() && i < 100; i++)
-                Thread.Sleep(50);
+            if (sunucu == null)
+                return;
+            if (!sunucu.HasExited)
+                sunucu.Kill();
+            sunucu.WaitForExit();
+            sunucu = null;
         }
 
         /// <summary>
@@ -109,13 +115,14 @@ namespace BeldaNo.Tests
             string veritabani = Path.Combine(Klasor, "sunucu-test.db");
             File.Delete(veritabani);
             int port = Convert.ToInt32(veri.ayar("internetKontrolPortu"));
-            Process.Start(new ProcessStartInfo("mono", "Sunucu.exe " + port + " \"" + veritabani + "\"") { WorkingDirectory = Klasor, UseShellExecute = false });
+            sunucu = Process.Start(new ProcessStartInfo("mono", "Sunucu.exe " + port + " \"" + veritabani + "\"") { WorkingDirectory = Klasor, UseShellExecute = false });
             for (int i = 0; !islemler.internetVarmi(); i++)
             {
                 Assert.True(i < 200, "server stand-in did not start");
                 Thread.Sleep(50);
             }
-            File.Delete(Path.Combine(Klasor, "BeldaNo.sdf"));
+            foreach (string dosya in new[] { "BeldaNo.sdf", "BeldaNo.sdf-wal", "BeldaNo.sdf-shm" })
+                File.Delete(Path.Combine(Klasor, dosya));
             File.Delete(Path.Combine(Klasor, "yazici.txt"));
             veriCE.connectionStringOlustur();
         }

@@ -140,10 +140,11 @@ namespace BeldaNo.Tests
             Assert.Equal("-70", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
             Assert.Equal("Borçlu", veriCE.getdatacell("select bakiyeDurumu from tblCariBilgileri where cariid = 1"));
             Assert.Equal("30", veriCE.getdatacell("select borc from tblAcikHesap where islemTuru2 = 'Tahsilat'"));
+            Assert.Equal("2", veriCE.getdatacell("select count(*) from tblAcikHesap where aciklama = 'Açık Hesaplı Satış'"));
         }
 
         [Fact]
-        public void PosSatisiArdisikIkiCariHareketYazar()
+        public void PosSatisiArdisikIkiCariHareketYazarBakiyeDegismez()
         {
             Ortam.GirisYap();
             Ortam.Calistir(() =>
@@ -151,6 +152,7 @@ namespace BeldaNo.Tests
                 frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
                 cariSec(f, "Ahmet Yılmaz");
                 barkodOkut(f, "8690000000011");
+                f._faturaBilgileri.txtislemAciklamasi.Text = "Kartla ödendi";
                 Ortam.Tikla(f, "btnPos_Click");
                 frmPosileTahsilat pos = Application.OpenForms.OfType<frmPosileTahsilat>().Single();
                 Ortam.Alan<ComboBox>(pos, "cmbTaksit").SelectedIndex = 0;
@@ -158,7 +160,8 @@ namespace BeldaNo.Tests
                 Ortam.Kapat();
             });
             Assert.Equal("1,2", veriCE.getdatacell("select group_concat(_acikHesapid) from (select _acikHesapid from tblAcikHesap order by _acikHesapid)"));
-            Assert.Equal("100", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
+            Assert.Equal("2", veriCE.getdatacell("select count(*) from tblAcikHesap where aciklama = 'Kartla ödendi'"));
+            Assert.Equal("0", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
         }
 
         [Fact]
@@ -179,8 +182,10 @@ namespace BeldaNo.Tests
                 Ortam.Tikla(f._faturaBilgileri, "btnTamam_Click");
                 Ortam.Tikla(f, "btnislemiBitir_Click");
                 f.Dispose();
+                ana.Dispose();
 
-                Ortam.Tikla(ana, "frmAna2_Activated");
+                ana = new frmAna2();
+                ana.Show();
                 Ortam.Alan<ListBox>(ana, "lstislemler").SelectedIndex = 0;
                 Ortam.Tikla(ana, "btnYazdirmaModu_Click");
                 frmTicaret yazdir = Application.OpenForms.OfType<frmTicaret>().Single();
@@ -223,19 +228,26 @@ namespace BeldaNo.Tests
             Assert.Equal("Mehmet Kaya|45.5", veriCE.getdatacell("select adiSoyadi || '|' || genelTop from tblTicaretAyrinti where cariid = 0 and _cariid = 1"));
         }
 
+        /// <summary>
+        /// Keys typed into Mik as the handheld's keyboard sends them: the letter is dropped, the
+        /// comma becomes the point.
+        /// </summary>
         [Fact]
-        public void TutarKutusunaYazilanHarfDusurulur()
+        public void MiktarKutusunaYazilanHarfDusurulurVirgulNoktaOlur()
         {
             Ortam.GirisYap();
             Ortam.Calistir(() =>
             {
                 frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
-                MethodInfo tus = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-                KeyPressEventArgs harf = new KeyPressEventArgs('a'), rakam = new KeyPressEventArgs('5');
-                tus.Invoke(Ortam.Alan<TextBox>(f, "txtiskonto"), new object[] { harf });
-                tus.Invoke(Ortam.Alan<TextBox>(f, "txtiskonto"), new object[] { rakam });
-                Assert.True(harf.Handled);
-                Assert.False(rakam.Handled);
+                TextBox miktar = Ortam.Alan<TextBox>(f, "txtMiktar");
+                MethodInfo mesaj = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                miktar.Text = "";
+                foreach (char tus in "1a,5")
+                    mesaj.Invoke(miktar, new object[] { Message.Create(miktar.Handle, 0x102, (IntPtr)tus, IntPtr.Zero) });
+                Assert.Equal("1.5", miktar.Text);
+                Ortam.Tikla(f, "btnCarisizislem_Click");
+                Ortam.Alan<TextBox>(f, "txtBarkod").Text = "8690000000011#";
+                Assert.Equal(1.5, liste(f).Rows[0]["miktar"]);
                 Ortam.Kapat();
             });
         }
@@ -271,6 +283,8 @@ namespace BeldaNo.Tests
                 Assert.Equal(Convert.ToDouble(once) + 2 * tip.Item3, Convert.ToDouble(veriCE.getdatacell("select canliStok from tblStokkart where stokid = 3")));
             }
             Assert.Equal("7", veriCE.getdatacell("select count(*) from tblTicaretAyrinti"));
+            // Each keeps its İşlem Saati; Teklif and Sipariş are not put on the account.
+            Assert.Equal("0", veriCE.getdatacell("select count(*) from tblTicaretAyrinti where islemSaati = '' or (islemTuru in ('Teklif', 'Sipariş') and hesabaislendimi != '0')"));
         }
     }
 }
