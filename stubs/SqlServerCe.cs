@@ -85,7 +85,7 @@ namespace System.Data.SqlServerCe
                 if (i % 2 == 0)
                     sira += parcalar[i].Split(',').Length - 1;
                 else if (sira < kolonlar.Length && tarihKolonlari.Contains(kolonlar[sira].Trim()) && DateTime.TryParse(parcalar[i].Trim('\''), out tarih))
-                    parcalar[i] = "'" + tarih.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                    parcalar[i] = "'" + tarih.ToString("yyyy-MM-dd HH:mm:ss", Globalization.CultureInfo.InvariantCulture) + "'";
             }
             return sql.Substring(0, ekle.Groups[3].Index) + string.Concat(parcalar) + sql.Substring(ekle.Groups[3].Index + ekle.Groups[3].Length);
         }
