@@ -668,6 +668,11 @@ namespace BeldaNo
             else if (cmbMenuler.Text == "Teklif")
             {
                 FormMetni = "Teklif_";
+                // Quotations have no stock check, auto-print or automatic quantity setting.
+                pnlStokKontrolleri.Visible = false;
+                lblStokKontrolleri.Visible = false;
+                chkMiktarOtomatik.Visible = false;
+                chkOtoYazdir.Visible = false;
                 if (ayarlar.Teklif_Arama_Tipi == "0")
                     rdBarkod.Checked = true;
                 else if (ayarlar.Teklif_Arama_Tipi == "1")
@@ -694,6 +699,8 @@ namespace BeldaNo
                 lblFiyatTipi.Visible = false;
                 pnlStokKontrolleri.Visible = false;
                 lblStokKontrolleri.Visible = false;
+                chkMiktarOtomatik.Visible = false;
+                chkOtoYazdir.Visible = false;
 
                 if (ayarlar.Sipariş_Arama_Tipi == "0")
                     rdBarkod.Checked = true;
@@ -725,19 +732,19 @@ namespace BeldaNo
         }
 
         /// <summary>
-        /// Selecting index 0 raises cmbMenuler_SelectedIndexChanged, so the first document type's
-        /// settings are loaded as the form opens.
+        /// The price lists are read first; then selecting index 0 raises
+        /// cmbMenuler_SelectedIndexChanged, so the first document type's settings, its price type
+        /// among them, are loaded as the form opens.
         /// </summary>
         private void frmAyarlar_Load(object sender, EventArgs e)
         {
+            fiyatListele();
             cmbMenuler.SelectedIndex = 0;
 
             // Printer port and baud rate are shown as stored. Text is set directly, so a stored
             // rate that isn't in the list still appears.
             txtPort.Text = ayarlar.Yazıcı_Portu;
             cmbBaudRate.Text = ayarlar.Baud_Rate;
-
-            fiyatListele();
         }
 
         /// <summary>

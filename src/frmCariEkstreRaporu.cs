@@ -99,8 +99,10 @@ namespace BeldaNo
             SDPE = new SmartDevicePrintEngine();
             SDPE.Port = ayarlar.Yazıcı_Portu;
             // The logical page is 80 columns wide; the column positions below (2, 15, 40, 48, 60,
-            // 65) are chosen to fit within it.
-            SDPE.CreatePage(80, 50);
+            // 65) are chosen to fit within it. It is 50 rows long, or longer when the header, the
+            // entries and the footer need more.
+            int hareketSayisi = Convert.ToInt32(veriCE.getdatacell("select count(*) from tblAcikHesap where firmaid = @p0" + odemeTipi, firma.firmaid));
+            SDPE.CreatePage(80, Math.Max(50, 15 + hareketSayisi));
             SDPE.WriteToLogicalPage(25, 2, metinParcala("CARİ HESAP EKSTRESİ", 25));
             SDPE.WriteToLogicalPage(2, 4, metinParcala("Cari Adı:" + cariIsmi, 60));
             SDPE.WriteToLogicalPage(2, 5, metinParcala("Adres: " + adres, 60));
@@ -123,25 +125,36 @@ namespace BeldaNo
             SDPE.WriteToLogicalPage(48, 8, harfDuzenle("ALACAK"));
             SDPE.WriteToLogicalPage(60, 8, harfDuzenle("AÇIKLAMA"));
             // Entries are listed newest first; borc and alacak must convert to double, so a null
-            // in either stops the build before preview or print.
+            // in either stops the build with a message before preview or print.
             System.Data.SqlServerCe.SqlCeDataReader _dr = veriCE.getdatareader("Select kayitTarihi, borc, alacak, islemTuru + ' '+ islemTuru2 as islemTuru, belgeNo, aciklama from tblAcikHesap where firmaid = " + firma.firmaid + odemeTipi + " order by kayitTarihi desc");
             // Header occupies rows 2 to 8, so entries start at row 9 and advance one row each; the
             // footer continues from wherever the entries end.
             int i = 9;
 
-            while (_dr.Read())
+            try
             {
-                SDPE.WriteToLogicalPage(2, i, metinParcala(_dr["kayitTarihi"].ToString(), 12));
-                SDPE.WriteToLogicalPage(15, i, metinParcala(_dr["islemTuru"].ToString(), 24));
-                // Debit and credit columns are eight and twelve characters apart and their values
-                // are not truncated, so wide amounts can run into the next column.
-                SDPE.WriteToLogicalPage(40, i, string.Format("{0:n2}", Convert.ToDouble(_dr["borc"])));
-                SDPE.WriteToLogicalPage(48, i, string.Format("{0:n2}", Convert.ToDouble(_dr["alacak"])));
-                SDPE.WriteToLogicalPage(60, i, metinParcala(_dr["aciklama"].ToString(), 19));
-                i++;
+                while (_dr.Read())
+                {
+                    SDPE.WriteToLogicalPage(2, i, metinParcala(_dr["kayitTarihi"].ToString(), 12));
+                    SDPE.WriteToLogicalPage(15, i, metinParcala(_dr["islemTuru"].ToString(), 24));
+                    // Debit and credit columns are eight and twelve characters apart and their values
+                    // are not truncated, so wide amounts can run into the next column.
+                    SDPE.WriteToLogicalPage(40, i, string.Format("{0:n2}", Convert.ToDouble(_dr["borc"])));
+                    SDPE.WriteToLogicalPage(48, i, string.Format("{0:n2}", Convert.ToDouble(_dr["alacak"])));
+                    SDPE.WriteToLogicalPage(60, i, metinParcala(_dr["aciklama"].ToString(), 19));
+                    i++;
+                }
             }
-            _dr.Close();
-            _dr.Dispose();
+            catch (Exception ex)
+            {
+                MessageBox.Show("Hata Oluştu. Hata Metni: " + ex.Message, firma.programAdi);
+                return;
+            }
+            finally
+            {
+                _dr.Close();
+                _dr.Dispose();
+            }
             try
             {
                 SDPE.WriteToLogicalPage(2, i++, "_________________________________________________________________________");

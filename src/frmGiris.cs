@@ -315,7 +315,7 @@ namespace BeldaNo
                         firma.programAdi = "Norvidex Ticari Plus Mobile";
 
 
-                        if (mobilGirisSifre == "0") { MessageBox.Show(mesaj, firma.programAdi); return; }
+                        if (mobilGirisSifre == "0") { MessageBox.Show(mesaj, firma.programAdi); rd.Close(); return; }
                         if (mesaj != "") { MessageBox.Show(mesaj, firma.programAdi); }
                         verileriCekVeGirisYap();
                     }
@@ -325,8 +325,8 @@ namespace BeldaNo
                 else
                 {
                     if (rdInternetten.Checked == true && MessageBox.Show("Şuan internete bağlanılamıyor. İnternetsiz offline veritabanı ile giriş yapmak istiyor musunuz? En son giriş yaptığınızdaki güncel bilgilerinizle işlem yapabileceksiniz. İnternet geldiğinde sistem otomatik olarak bilgilerinizi sunucuya yükleyecektir.", firma.programAdi, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No) { return; }
-                    if (Convert.ToInt16(veriCE.getdatacell("Select count(*) from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + this.txtSifre.Text.Replace("'", "''") + "'")) == 0) { MessageBox.Show("Giriş Başarısız. Bunun nedeni şunlar olabilir:\n1- Kullanıcı adı veya şifrenizi yanlış girmiş olmanız\n2- İnternetsiz giriş yapmaya çalıştığınızdan offline veritabanında bilgilerinizin bulunmaması."); return; }
-                    DataRow rw = veriCE.getdatarow("Select * from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + this.txtSifre.Text.Replace("'", "''") + "'");
+                    if (Convert.ToInt16(veriCE.getdatacell("Select count(*) from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + islemler.sifreOzeti(this.txtKullaniciAdi.Text, this.txtSifre.Text) + "'")) == 0) { MessageBox.Show("Giriş Başarısız. Bunun nedeni şunlar olabilir:\n1- Kullanıcı adı veya şifrenizi yanlış girmiş olmanız\n2- İnternetsiz giriş yapmaya çalıştığınızdan offline veritabanında bilgilerinizin bulunmaması."); return; }
+                    DataRow rw = veriCE.getdatarow("Select * from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + islemler.sifreOzeti(this.txtKullaniciAdi.Text, this.txtSifre.Text) + "'");
 
                     firma.kullaniciAdi = this.txtKullaniciAdi.Text;
                     firma.firmaid = Convert.ToInt32(rw["firmaid"]);
@@ -440,8 +440,10 @@ namespace BeldaNo
                     yeniGuncellemeVarmi = 1;
                     SqlCeDataReader rd2 = veriCE.getdatareader("select * from tblGuncellemekontrol where guncellemeNo ='" + rd["guncellemeNo"].ToString().Replace("'", "''") + "'");
                     while (rd2.Read()) { yeniGuncellemeVarmi = 0; }
+                    rd2.Close();
                     if (yeniGuncellemeVarmi == 1) { break; }
                 }
+                rd.Close();
                 if (yeniGuncellemeVarmi == 1)
                 {
                     try

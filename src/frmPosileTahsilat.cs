@@ -152,9 +152,10 @@ namespace BeldaNo
                     listPosid.Add(dr["posid"].ToString());
                     cmpHesap.Items.Add(dr["posAdi"].ToString());
                 }
-                // Selecting the first terminal raises SelectedIndexChanged, which builds the
-                // instalment list.
-                cmpHesap.SelectedIndex = 0;
+                // Selecting the first terminal, when there is one, raises SelectedIndexChanged,
+                // which builds the instalment list.
+                if (cmpHesap.Items.Count > 0)
+                    cmpHesap.SelectedIndex = 0;
                 dr.Close();
                 dr.Dispose();
             }

@@ -76,6 +76,7 @@ namespace BeldaNo
 
             this.cariid = cariid;
             this._cariid = _cariid;
+            this.ticaretAyrintiid = ticaretAyrintiid;
             this._ticaretAyrintiid = _ticaretAyrintiid;
 
             cmbCariler.Text = cariAdiSoyadi;
@@ -266,10 +267,19 @@ namespace BeldaNo
                 MessageBox.Show("İşlem yapılacak cariyi seçin.",  firma.programAdi);
                 return false;
             }
-            // An empty box and a zero amount, such as "0,00", are refused.
-            if (txtTutar.Text == "" || Convert.ToDouble(txtTutar.Text.Replace(",", ".")) == 0)
+            // An empty box, text that is not a number and a zero amount, such as "0,00", are
+            // refused.
+            double tutar;
+            if (!double.TryParse(txtTutar.Text.Replace(",", "."), out tutar) || tutar == 0)
             {
                 MessageBox.Show("Tutar Girmediniz",  firma.programAdi);
+                return false;
+            }
+            // A sale's down payment is checked before anything is written.
+            double pesinatTutari = 0;
+            if (lblBelgeNo.Text == "Peşinat" && !double.TryParse(txtBelgeNo.Text.Replace(",", "."), out pesinatTutari))
+            {
+                MessageBox.Show("Geçersiz Peşinat", firma.programAdi);
                 return false;
             }
 
@@ -323,7 +333,7 @@ namespace BeldaNo
             veriCE.cmd("Update tblCariBilgileri set bakiye = bakiye + (" + (borc - alacak).ToString() + ") where firmaid = " + firma.firmaid + " and ((" + cariid + "!=0 and cariid = " + cariid + ") or (" + _cariid + "!=0 and _cariid = " + _cariid + "))");
 
             //Tahsilatta peşinatlı satış değeri 0 gelmiyorsa peşinat alındı demektir
-            if (lblBelgeNo.Text == "Peşinat" && Convert.ToDouble(txtBelgeNo.Text) != 0)
+            if (lblBelgeNo.Text == "Peşinat" && pesinatTutari != 0)
             {
                 borc = 0; alacak = 0;
                 if (cmbislemTuru.Text == "Satış")
@@ -365,7 +375,7 @@ namespace BeldaNo
         {
             if (this._frmTicaret != null)
             {
-                this._frmTicaret.pesinat = Convert.ToDouble(txtBelgeNo.Text);
+                this._frmTicaret.pesinat = Convert.ToDouble(txtBelgeNo.Text.Replace(",", "."));
                 this._frmTicaret.texttemizle(sender, e, false);
                 this.Close();
             }

@@ -444,12 +444,16 @@ namespace BeldaNo
                     if (stokKontrolTipi == 2 && (Convert.ToDouble(oku["canliStok"]) - Convert.ToDouble(txtMiktar.Text)) <= 0)
                     {
                         MessageBox.Show(oku["urunAdi"].ToString() + " Adlı ürüne ait stoğunuz bulunmamaktadır. Bundan dolayı satış yapamazsınız. Stok ayarlarınızı ayarlar menüsünden değiştirebilirsiniz.", firma.programAdi);
+                        oku.Close();
                         return;
                     }
                     else if (stokKontrolTipi == 1 && (Convert.ToDouble(oku["canliStok"]) - Convert.ToDouble(txtMiktar.Text)) <= 0)
                     {
                         if (MessageBox.Show(oku["urunAdi"].ToString() + " Adlı ürüne ait stoğunuz bulunmamaktadır. Yinede satış yapmak istiyor musunuz? Canlı stoğunuz 0'ın altına düşecek.", firma.programAdi, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                        {
+                            oku.Close();
                             return;
+                        }
                     }
                     seciliurunvarmi = true;
                     //urunın listede bulunup bulunmadığı kontrolü yapılıyor var ise miktarı artırılıp diğer işlemlere geçiliyır
@@ -499,8 +503,8 @@ namespace BeldaNo
                         dRow["urunAdi"] = oku["urunAdi"].ToString();
                         dRow["miktar"] = txtMiktar.Text;
                         dRow["birimAdi"] = oku["birimAdi"].ToString();
-                        dRow["katsayi"] = oku["katsayi"].ToString();
-                        if (dRow["katsayi"] == null)
+                        dRow["katsayi"] = oku["katsayi"];
+                        if (dRow["katsayi"] == DBNull.Value)
                             dRow["katsayi"] = "1";
                         if (islemTuru.IndexOf("Alış") >= 0 || islemTuru.IndexOf("Sipariş") >= 0 || islemTuru.IndexOf("Transfer") >= 0)
                             dRow["birimFiyat"] = (oku["alisFiyat"]).ToString();
@@ -516,6 +520,7 @@ namespace BeldaNo
                         dRow["isk1"] = duzenlemeIsk1;
                         dRow["canliStok"] = oku["canliStok"].ToString();
                         double toplam = Convert.ToDouble(dRow["miktar"]) * Convert.ToDouble(dRow["birimFiyat"]) * Convert.ToDouble(dRow["katsayi"]);// toplam
+                        toplam = toplam - ((toplam * Convert.ToDouble(dRow["isk1"])) / 100);
                         double araTop = 0;
                         double kdvTutari = 0;
                         if (dRow["kdvTipi"].ToString() == "Dahil")
@@ -576,6 +581,7 @@ namespace BeldaNo
                 cmbCariler.Text = okuTicaretAyrinti["adiSoyadi"].ToString();
                 txtiskonto.Text = okuTicaretAyrinti["iskonto"].ToString();
             }
+            okuTicaretAyrinti.Close();
 
             sorgu = "Select abs(borc) as borc From tblAcikHesap  Where islemTuru2 = 'Tahsilat' And firmaid = " + firma.firmaid + " and ((" + _ticaretAyrintiid + "!=0 and _ticaretAyrintiid = " + _ticaretAyrintiid + ") or (" + ticaretAyrintiid + "!=0 and ticaretAyrintiid = " + ticaretAyrintiid + ")) ";
             SqlCeDataReader okuAcikHesap = veriCE.getdatareader(sorgu);
@@ -583,6 +589,7 @@ namespace BeldaNo
             {
                 pesinat = Convert.ToDouble(okuAcikHesap["borc"]);
             }
+            okuAcikHesap.Close();
 
             sorgu = "Select barkod, urunAdi, birimFiyat, isk1, abs(miktar) as miktar From tblTicaret  Where firmaid = " + firma.firmaid + " and ((" + _ticaretAyrintiid + "!=0 and _ticaretAyrintiid = " + _ticaretAyrintiid + ") or (" + ticaretAyrintiid + "!=0 and ticaretAyrintiid = " + ticaretAyrintiid + "))";
 
@@ -607,6 +614,7 @@ namespace BeldaNo
                 duzenlemeIsk1 = Convert.ToDouble(okuticaretDetay["isk1"]);
                 barkod_ara(null, null);
             }
+            okuticaretDetay.Close();
         }
 
         private void dgTicaret_Click(object sender, EventArgs e)
@@ -802,11 +810,13 @@ namespace BeldaNo
                 {
                     if (_ticaretAyrintiid != 0)
                     {
+                        stoguGeriAl("_ticaretAyrintiid", _ticaretAyrintiid);
                         veriCE.cmd("Delete from tblTicaret where _ticaretAyrintiid = " + _ticaretAyrintiid);
                         veriCE.cmd("Delete from tblTicaretAyrinti where _ticaretAyrintiid = " + _ticaretAyrintiid);
                     }
                     else if (ticaretAyrintiid != 0)
                     {
+                        stoguGeriAl("ticaretAyrintiid", ticaretAyrintiid);
                         veriCE.cmd("Delete from tblTicaret where ticaretAyrintiid = " + ticaretAyrintiid);
                         veriCE.cmd("Delete from tblTicaretAyrinti where ticaretAyrintiid = " + ticaretAyrintiid);
                     }
@@ -822,6 +832,16 @@ namespace BeldaNo
                 pesinislem("Peşin");
                 texttemizle(sender, e, false);
             }
+        }
+        /// <summary>
+        /// Takes back the stock that a saved transaction's lines moved, before they are deleted.
+        /// </summary>
+        private void stoguGeriAl(String kolon, int id)
+        {
+            SqlCeDataReader oku = veriCE.getdatareader("Select stokid, _stokid, miktar from tblTicaret where " + kolon + " = @p0", id);
+            while (oku.Read())
+                veriCE.cmd("Update tblStokkart set canliStok = canliStok - @p0 where firmaid = @p1 and ((@p2 != 0 and _stokid = @p2) or (@p3 != 0 and stokid = @p3))", Convert.ToDouble(oku["miktar"]), firma.firmaid, Convert.ToInt32(oku["_stokid"]), Convert.ToInt32(oku["stokid"]));
+            oku.Close();
         }
         private Boolean ticaretTablosuneKaydet(String _odemeTuru)
         {
@@ -848,11 +868,13 @@ namespace BeldaNo
             {
                 if (_ticaretAyrintiid != 0)
                 {
+                    stoguGeriAl("_ticaretAyrintiid", _ticaretAyrintiid);
                     veriCE.cmd("Delete from tblTicaret where _ticaretAyrintiid = " + _ticaretAyrintiid);
                     veriCE.cmd("Delete from tblTicaretAyrinti where _ticaretAyrintiid = " + _ticaretAyrintiid);
                 }
                 else if (ticaretAyrintiid != 0)
                 {
+                    stoguGeriAl("ticaretAyrintiid", ticaretAyrintiid);
                     veriCE.cmd("Delete from tblTicaret where ticaretAyrintiid = " + ticaretAyrintiid);
                     veriCE.cmd("Delete from tblTicaretAyrinti where ticaretAyrintiid = " + ticaretAyrintiid);
                 }
@@ -895,14 +917,14 @@ namespace BeldaNo
             Double borc = Convert.ToDouble(txtTutar.Text);
             if (this.islemTuru.IndexOf("Alış") >= 0)
             {
-                borc = Convert.ToDouble((txtTutar.Text).Replace(",", "."));
+                borc = Convert.ToDouble(txtTutar.Text);
                 odemeTuru = "Alış";
                 if (_faturaBilgileri.txtislemAciklamasi.Text == "")
                     _faturaBilgileri.txtislemAciklamasi.Text = islemTuru + " Ödeme";
             }
             else if (this.islemTuru.IndexOf("Satış") >= 0)
             {
-                alacak = Convert.ToDouble((txtTutar.Text).Replace(",", "."));
+                alacak = Convert.ToDouble(txtTutar.Text);
                 odemeTuru = "Satış";
                 if (_faturaBilgileri.txtislemAciklamasi.Text == "")
                     _faturaBilgileri.txtislemAciklamasi.Text = islemTuru + " Tahsilat";
@@ -1092,7 +1114,7 @@ namespace BeldaNo
                 vPrint.WriteToLogicalPage(55, row++, harfDuzenle("İskonto: ") + string.Format("{0:n2}", Convert.ToDouble(txtiskonto.Text) + topYuzdeIskonto) + " TL");
                 vPrint.WriteToLogicalPage(2, row, "Genel Toplam: " + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text) - pesinat) + " TL");
                 if (cariBakiyeMetni.IndexOf("Alacaklı") >= 0)
-                    cariBakiye = cariBakiye * -1;
+                    cariBakiye = -Math.Abs(cariBakiye);
                 if (this.Text.IndexOf("Düzenle") >= 0 || this.Text.IndexOf("Yazdırma") >= 0)
                 {
                     vPrint.WriteToLogicalPage(30, row, "Eski Bk: " + ((cariBakiye) + miktarCarpani * Convert.ToDouble(txtTutar.Text) - miktarCarpani * pesinat).ToString());
@@ -1360,7 +1382,7 @@ namespace BeldaNo
                     vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y) + 2, "Iskonto:" + string.Format("{0:n2}", (Convert.ToDouble(txtiskonto.Text) + topYuzdeIskonto)) + " TL");
                     vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y) + 3, "Toplam:" + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text)) + " TL");
                     String yazisi = "";
-                    String[] txtArrayparcali = txtTutar.Text.Split('.');
+                    String[] txtArrayparcali = txtTutar.Text.Split('.', ',');
                     yazisi = "[" + islemler.sayiyiYaziyacevir(txtArrayparcali[0].ToString() )+ " TL ";
                     if (txtArrayparcali.Length > 1)
                         yazisi = yazisi+islemler.sayiyiYaziyacevir((txtArrayparcali[1] + "0").Substring(0, 2)) +" Kr.";

@@ -70,7 +70,7 @@ namespace BeldaNo
             }
             veriCE.cmd("delete from tblFirmaBilgileri where kullaniciid = @p0 or kullaniciAdi = @p1", firma.kullaniciid, firma.kullaniciAdi);
             veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu, firmaAdiSoyadi) values(@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
-                firma.kullaniciAdi, firma.sifre, firma.firmaid, firma.subeid, firma.kullaniciid, firmaBilgileri.engellimi, firma.demoKalanGun, firma.demomu, firmaBilgileri.firmaAdiSoyadi);
+                firma.kullaniciAdi, islemler.sifreOzeti(firma.kullaniciAdi, firma.sifre), firma.firmaid, firma.subeid, firma.kullaniciid, firmaBilgileri.engellimi, firma.demoKalanGun, firma.demomu, firmaBilgileri.firmaAdiSoyadi);
         }
 
         public static void subeVerileriniGuncelle()

@@ -1,5 +1,7 @@
 using System;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.WindowsCE.Forms;
@@ -85,6 +87,15 @@ namespace BeldaNo
             // An input of only zeros or separators reads as "sıfır".
             if (yazi.Trim() == "") yazi = "sıfır";
             return yazi.Trim();
+        }
+        /// <summary>
+        /// The password as the local database keeps it for the offline login: PBKDF2 salted with
+        /// the user name, in Base64, so that the device holds no password in clear text.
+        /// </summary>
+        public static string sifreOzeti(string kullaniciAdi, string sifre)
+        {
+            using (Rfc2898DeriveBytes ozet = new Rfc2898DeriveBytes(sifre, Encoding.UTF8.GetBytes("BeldaNo:" + kullaniciAdi), 10000))
+                return Convert.ToBase64String(ozet.GetBytes(32));
         }
     }
     class ComboboxItem

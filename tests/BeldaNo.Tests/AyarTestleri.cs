@@ -23,6 +23,11 @@ namespace BeldaNo.Tests
             Ortam.GirisYap();
             Ortam.Calistir(() =>
             {
+                // The stored price type of the first document type is shown on opening.
+                frmAyarlar acilis = new frmAyarlar();
+                acilis.Show();
+                Assert.Equal("Perakende", Ortam.Alan<ComboBox>(acilis, "cmbFiyatTipi").Text);
+                acilis.Dispose();
                 ayarla("Faturasız Satış", "rdStokKodu");
                 ayarla("Faturasız Satış", "rdStokKontroluYapEngelle");
                 frmTicaret f = TicaretTestleri.ac(frmTicaret.formTipi.faturasizSatis);

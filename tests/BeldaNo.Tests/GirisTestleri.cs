@@ -74,10 +74,11 @@ namespace BeldaNo.Tests
         public void HafizadanGirisSaklananKullaniciyiAcarVeUcDurumuReddeder()
         {
             Ortam.GirisYap();
+            Assert.Equal("0", veriCE.getdatacell("select count(*) from tblFirmaBilgileri where sifre = '1234'"));
             Assert.Contains(typeof(frmAna2), girisYap("plasiyer", "1234", true));
             Assert.DoesNotContain(typeof(frmAna2), girisYap("plasiyer", "yanlis", true, ("Giriş Başarısız", DialogResult.OK)));
-            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('izinsiz', '1234', 1, 1, 3, '0', 30, '1')");
-            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('eskidemo', '1234', 1, 1, 2, '1', -3, '1')");
+            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('izinsiz', @p0, 1, 1, 3, '0', 30, '1')", islemler.sifreOzeti("izinsiz", "1234"));
+            veriCE.cmd("insert into tblFirmaBilgileri(kullaniciAdi, sifre, firmaid, subeid, kullaniciid, mobilGirisizni, kalanGun, demomu) values('eskidemo', @p0, 1, 1, 2, '1', -3, '1')", islemler.sifreOzeti("eskidemo", "1234"));
             Assert.DoesNotContain(typeof(frmAna2), girisYap("izinsiz", "1234", true, ("Giriş İzniniz bulunmamaktadır.", DialogResult.OK)));
             Assert.DoesNotContain(typeof(frmAna2), girisYap("eskidemo", "1234", true, ("Demo Süreniz Bitmiş", DialogResult.OK)));
         }

@@ -18,7 +18,7 @@ namespace BeldaNo.Tests
                 frmTahsilatOdeme f = new frmTahsilatOdeme();
                 f.Show();
                 TicaretTestleri.cariSec(f, "Ayşe Demir");
-                foreach (string bos in new[] { "", "0,00" })
+                foreach (string bos in new[] { "", "0,00", "." })
                 {
                     Ortam.Alan<TextBox>(f, "txtTutar").Text = bos;
                     Ortam.Tikla(f, "btnKaydet_Click");
@@ -30,7 +30,7 @@ namespace BeldaNo.Tests
                 Ortam.Alan<TextBox>(f, "txtTutar").Text = "100";
                 Ortam.Tikla(f, "btnKaydet_Click");
                 Ortam.Kapat();
-            }, ("Tutar Girmediniz", DialogResult.OK), ("Tutar Girmediniz", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK));
+            }, ("Tutar Girmediniz", DialogResult.OK), ("Tutar Girmediniz", DialogResult.OK), ("Tutar Girmediniz", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK));
             Assert.Equal("2", veriCE.getdatacell("select count(*) from tblAcikHesap"));
             Assert.Equal("-50.0|Borçlu", veriCE.getdatacell("select bakiye || '|' || bakiyeDurumu from tblCariBilgileri where cariid = 2"));
         }
@@ -94,6 +94,9 @@ namespace BeldaNo.Tests
                     Ortam.Tikla(f, "btnKaydet_Click");
                     f.Dispose();
                 }
+                // 45 older collections: more entries than a 50-row page holds.
+                for (int i = 0; i < 45; i++)
+                    veriCE.cmd("insert into tblAcikHesap(_acikHesapid, cariid, _cariid, kayitTarihi, borc, alacak, islemTuru, islemTuru2, aciklama, firmaid) values(@p0, 2, 0, @p1, 1, 0, 'Açık Hesap', 'Tahsilat', '', 1)", 10 + i, new DateTime(2025, 1, 1).AddDays(i));
                 frmCariEkstreRaporu ekstre = new frmCariEkstreRaporu();
                 ekstre.Show();
                 TicaretTestleri.cariSec(ekstre, "Ayşe Demir");
@@ -101,10 +104,11 @@ namespace BeldaNo.Tests
                 Ortam.Kapat();
             }, ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK), ("İşlem Başarılı", DialogResult.OK));
             string[] hareketler = satirlar().Where(s => s.Contains("Acik Hesap Tahsilat")).ToArray();
-            Assert.Equal(2, hareketler.Length);
+            Assert.Equal(47, hareketler.Length);
             Assert.Contains("33.00", hareketler[0]);
             Assert.Contains("11.00", hareketler[1]);
             Assert.Contains("Cari Adi:Ayse Demir", Ortam.Yazilan());
+            Assert.Contains("Genel Bakiye:", Ortam.Yazilan());
         }
 
         [Fact]
@@ -113,16 +117,18 @@ namespace BeldaNo.Tests
             Ortam.GirisYap();
             Ortam.Calistir(() =>
             {
+                veriCE.cmd("update tblCariBilgileri set bakiye = 500, bakiyeDurumu = 'Alacaklı' where cariid = 1");
                 frmTicaret f = TicaretTestleri.ac(frmTicaret.formTipi.faturasizSatis);
                 TicaretTestleri.cariSec(f, "Ahmet Yılmaz");
                 TicaretTestleri.barkodOkut(f, "8690000000011", "2");
+                Ortam.Tikla(f, "btnCiktiOnizleme_Click");
                 Ortam.Tikla(f, "btnYazdir_Click");
                 Ortam.Kapat();
             });
             string[] fis = satirlar();
             Assert.StartsWith("  Cari Adi:Ahmet Yilmaz", fis[2]);
             Assert.Equal("  8690000000011Cay 1 kg                   2       Adet     100.00     200.00", fis[8]);
-            Assert.Contains(fis, s => s.StartsWith("  Genel Toplam: 200.00 TL"));
+            Assert.Contains(fis, s => s.StartsWith("  Genel Toplam: 200.00 TL") && s.Contains("Yeni Bk: -300.00"));
         }
 
         [Fact]

@@ -44,6 +44,8 @@ namespace BeldaNo.Tests
         public void SatisUcAramaTipiyleEklerAyniUrunuArtirirVePesinKaydeder()
         {
             Ortam.GirisYap();
+            // Un 10 kg, found by its stock code below, has no unit row.
+            veriCE.cmd("delete from tblStokkartBirimleri where stokid = 3");
             Ortam.Calistir(() =>
             {
                 frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
@@ -116,8 +118,14 @@ namespace BeldaNo.Tests
                 barkodOkut(f, "8690000000011");
                 Ortam.Tikla(f, "btnislemiiptalEt_Click");
                 Assert.Equal(0, liste(f).Rows.Count);
+                // Saved by Açık Hesap, whose screen is left, then cancelled.
+                cariSec(f, "Ahmet Yılmaz");
+                barkodOkut(f, "8690000000011", "5");
+                Ortam.Tikla(f, "btnAcikHesap_Click");
+                Ortam.Tikla(Application.OpenForms.OfType<frmTahsilatOdeme>().Single(), "btniptal_Click");
+                Ortam.Tikla(f, "btnislemiiptalEt_Click");
                 Ortam.Kapat();
-            }, ("İşlem iptal edilsinmi?", DialogResult.Yes));
+            }, ("İşlem iptal edilsinmi?", DialogResult.Yes), ("İşlem iptal edilsinmi?", DialogResult.Yes));
             Assert.Equal("60", veriCE.getdatacell("select canliStok from tblStokkart where stokid = 1"));
             Assert.Equal("1", veriCE.getdatacell("select count(*) from tblTicaretAyrinti"));
         }
@@ -128,19 +136,28 @@ namespace BeldaNo.Tests
             Ortam.GirisYap();
             Ortam.Calistir(() =>
             {
+                ayarlar.ayarla_manuel("Faturasız_Satış_Oto_Yazdır", "1");
                 frmTicaret f = ac(frmTicaret.formTipi.faturasizSatis);
                 cariSec(f, "Ahmet Yılmaz");
                 barkodOkut(f, "8690000000011");
+                // The payment screen is left and Açık Hesap pressed again: the sale is saved once.
+                Ortam.Tikla(f, "btnAcikHesap_Click");
+                Ortam.Tikla(Application.OpenForms.OfType<frmTahsilatOdeme>().Single(), "btniptal_Click");
                 Ortam.Tikla(f, "btnAcikHesap_Click");
                 frmTahsilatOdeme odeme = Application.OpenForms.OfType<frmTahsilatOdeme>().Single();
-                Ortam.Alan<TextBox>(odeme, "txtBelgeNo").Text = "30";
+                Ortam.Alan<TextBox>(odeme, "txtBelgeNo").Text = "";
+                Ortam.Tikla(odeme, "btnKaydet_Click");
+                Assert.Equal("0", veriCE.getdatacell("select count(*) from tblAcikHesap"));
+                Ortam.Alan<TextBox>(odeme, "txtBelgeNo").Text = "30,5";
                 Ortam.Tikla(odeme, "btnKaydet_Click");
                 Ortam.Kapat();
-            });
-            Assert.Equal("-70", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
+            }, ("Geçersiz Peşinat", DialogResult.OK));
+            Assert.Equal("-69.5", veriCE.getdatacell("select bakiye from tblCariBilgileri where cariid = 1"));
             Assert.Equal("Borçlu", veriCE.getdatacell("select bakiyeDurumu from tblCariBilgileri where cariid = 1"));
-            Assert.Equal("30", veriCE.getdatacell("select borc from tblAcikHesap where islemTuru2 = 'Tahsilat'"));
+            Assert.Equal("30.5", veriCE.getdatacell("select borc from tblAcikHesap where islemTuru2 = 'Tahsilat'"));
             Assert.Equal("2", veriCE.getdatacell("select count(*) from tblAcikHesap where aciklama = 'Açık Hesaplı Satış'"));
+            Assert.Equal("1|49.0", veriCE.getdatacell("select count(*) || '|' || (select canliStok from tblStokkart where stokid = 1) from tblTicaretAyrinti"));
+            Assert.Contains("Pesinat: 30.50 TL", Ortam.Yazilan());
         }
 
         [Fact]
@@ -177,6 +194,10 @@ namespace BeldaNo.Tests
                 Assert.Equal("Faturalı Satış", f.Text);
                 cariSec(f, "Ayşe Demir");
                 barkodOkut(f, "8690000000011", "2");
+                satirSec(f, 0);
+                Ortam.Tikla(f, "btnBirimFiyatDegis_Click");
+                Ortam.Alan<TextBox>(f, "txtIsk1Degis").Text = "10";
+                Ortam.Tikla(f, "btnFiyatDegistirKaydet_Click");
                 Ortam.Tikla(f, "btnCiktiFaturaAyarlari_Click");
                 f._faturaBilgileri.txtFaturaAciklamasi.Text = "Kapıya teslim";
                 Ortam.Tikla(f._faturaBilgileri, "btnTamam_Click");
@@ -191,7 +212,7 @@ namespace BeldaNo.Tests
                 frmTicaret yazdir = Application.OpenForms.OfType<frmTicaret>().Single();
                 Assert.Equal("Yazdırma Modu", yazdir.Text);
                 Assert.Equal(2.0, liste(yazdir).Rows[0]["miktar"]);
-                Assert.Equal("200", tutar(yazdir));
+                Assert.Equal("180", tutar(yazdir));
                 Ortam.Kapat();
             });
             Assert.Equal("Kapıya teslim", veriCE.getdatacell("select faturaAciklamasi from tblTicaretAyrinti"));
