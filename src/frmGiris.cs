@@ -325,8 +325,9 @@ namespace BeldaNo
                 else
                 {
                     if (rdInternetten.Checked == true && MessageBox.Show("Şuan internete bağlanılamıyor. İnternetsiz offline veritabanı ile giriş yapmak istiyor musunuz? En son giriş yaptığınızdaki güncel bilgilerinizle işlem yapabileceksiniz. İnternet geldiğinde sistem otomatik olarak bilgilerinizi sunucuya yükleyecektir.", firma.programAdi, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No) { return; }
-                    if (Convert.ToInt16(veriCE.getdatacell("Select count(*) from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + islemler.sifreOzeti(this.txtKullaniciAdi.Text, this.txtSifre.Text) + "'")) == 0) { MessageBox.Show("Giriş Başarısız. Bunun nedeni şunlar olabilir:\n1- Kullanıcı adı veya şifrenizi yanlış girmiş olmanız\n2- İnternetsiz giriş yapmaya çalıştığınızdan offline veritabanında bilgilerinizin bulunmaması."); return; }
-                    DataRow rw = veriCE.getdatarow("Select * from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + islemler.sifreOzeti(this.txtKullaniciAdi.Text, this.txtSifre.Text) + "'");
+                    string sifreOzeti = islemler.sifreOzeti(this.txtKullaniciAdi.Text, this.txtSifre.Text);
+                    if (Convert.ToInt16(veriCE.getdatacell("Select count(*) from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + sifreOzeti + "'")) == 0) { MessageBox.Show("Giriş Başarısız. Bunun nedeni şunlar olabilir:\n1- Kullanıcı adı veya şifrenizi yanlış girmiş olmanız\n2- İnternetsiz giriş yapmaya çalıştığınızdan offline veritabanında bilgilerinizin bulunmaması."); return; }
+                    DataRow rw = veriCE.getdatarow("Select * from tblFirmaBilgileri where kullaniciAdi = '" + this.txtKullaniciAdi.Text.Replace("'", "''") + "' and sifre = '" + sifreOzeti + "'");
 
                     firma.kullaniciAdi = this.txtKullaniciAdi.Text;
                     firma.firmaid = Convert.ToInt32(rw["firmaid"]);
