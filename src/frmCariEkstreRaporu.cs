@@ -51,11 +51,10 @@ namespace BeldaNo
                 cmbCariler.Items.Clear();
                 // Each item carries both cariid and _cariid so the report can filter on whichever
                 // one is set.
-                System.Data.SqlServerCe.SqlCeDataReader dr = veriCE.getdatareader("select  cariid, _cariid, (adi + ' ' + soyadi) as adiSoyadi from tblCariBilgileri where firmaid = " + firma.firmaid + " order by adi, soyadi");
+                SqlCeDataReader dr = veriCE.getdatareader("select  cariid, _cariid, (adi + ' ' + soyadi) as adiSoyadi from tblCariBilgileri where firmaid = " + firma.firmaid + " order by adi, soyadi");
                 while (dr.Read())
                 {
-                    cCariid cCariidler = new cCariid(dr["cariid"].ToString(), dr["_cariid"].ToString());
-                    cmbCariler.Items.Add(new ComboboxItem(cCariidler, dr["adiSoyadi"].ToString()));
+                    cmbCariler.Items.Add(new ComboboxItem(new cCariid(dr["cariid"].ToString(), dr["_cariid"].ToString()), dr["adiSoyadi"].ToString()));
                 }
                 dr.Close();
                 dr.Dispose();
@@ -63,7 +62,7 @@ namespace BeldaNo
                 // are only filled by the SelectedIndexChanged handler.
                 if (cmbCariler.Items.Count > 0) cmbCariler.Text = cmbCariler.Items[0].ToString();
             }
-            catch (Exception xxx) { MessageBox.Show(xxx.Message); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         void raporOlustur(byte tipi)
@@ -73,7 +72,7 @@ namespace BeldaNo
             string bakiyeTuru = "";
             string tel = "";
             string adres = "";
-            string odemeTipi = " ";
+            string cariKosulu = " ";
 
             DataRow dr;
             try
@@ -83,9 +82,9 @@ namespace BeldaNo
                 // for the firm and the entry list covers every account of the firm. The same
                 // fragment is reused in the entry query below, so header and rows always share one
                 // filter.
-                if (cariid != 0) odemeTipi = " and cariid = " + cariid + " ";
-                else if (_cariid != 0) odemeTipi = " and _cariid = " + _cariid + " ";
-                dr = veriCE.getdatarow("select (adi + ' ' + soyadi) as adiSoyadi, abs(bakiye) as bakiye, bakiyeDurumu, adres, tel from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + odemeTipi);
+                if (cariid != 0) cariKosulu = " and cariid = " + cariid + " ";
+                else if (_cariid != 0) cariKosulu = " and _cariid = " + _cariid + " ";
+                dr = veriCE.getdatarow("select (adi + ' ' + soyadi) as adiSoyadi, abs(bakiye) as bakiye, bakiyeDurumu, adres, tel from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + cariKosulu);
                 cariIsmi = dr["adiSoyadi"].ToString();
                 bakiye = dr["bakiye"].ToString();
                 // Balance is shown as an absolute value with two decimals plus its status text,
@@ -101,7 +100,7 @@ namespace BeldaNo
             // The logical page is 80 columns wide; the column positions below (2, 15, 40, 48, 60,
             // 65) are chosen to fit within it. It is 50 rows long, or longer when the header, the
             // entries and the footer need more.
-            int hareketSayisi = Convert.ToInt32(veriCE.getdatacell("select count(*) from tblAcikHesap where firmaid = @p0" + odemeTipi, firma.firmaid));
+            int hareketSayisi = Convert.ToInt32(veriCE.getdatacell("select count(*) from tblAcikHesap where firmaid = @p0" + cariKosulu, firma.firmaid));
             SDPE.CreatePage(80, Math.Max(50, 15 + hareketSayisi));
             SDPE.WriteToLogicalPage(25, 2, metinParcala("CARİ HESAP EKSTRESİ", 25));
             SDPE.WriteToLogicalPage(2, 4, metinParcala("Cari Adı:" + cariIsmi, 60));
@@ -126,7 +125,7 @@ namespace BeldaNo
             SDPE.WriteToLogicalPage(60, 8, harfDuzenle("AÇIKLAMA"));
             // Entries are listed newest first; borc and alacak must convert to double, so a null
             // in either stops the build with a message before preview or print.
-            System.Data.SqlServerCe.SqlCeDataReader _dr = veriCE.getdatareader("Select kayitTarihi, borc, alacak, islemTuru + ' '+ islemTuru2 as islemTuru, belgeNo, aciklama from tblAcikHesap where firmaid = " + firma.firmaid + odemeTipi + " order by kayitTarihi desc");
+            SqlCeDataReader _dr = veriCE.getdatareader("Select kayitTarihi, borc, alacak, islemTuru + ' '+ islemTuru2 as islemTuru, belgeNo, aciklama from tblAcikHesap where firmaid = " + firma.firmaid + cariKosulu + " order by kayitTarihi desc");
             // Header occupies rows 2 to 8, so entries start at row 9 and advance one row each; the
             // footer continues from wherever the entries end.
             int i = 9;

@@ -221,13 +221,13 @@ namespace BeldaNo
                 {
                     // The customer is looked up by cariid when it is non-zero, otherwise by
                     // _cariid.
-                    string durumAdi = " and cariid = " + cariid + " ";
+                    string cariKosulu = " and cariid = " + cariid + " ";
                     if (cariid == 0)
-                        durumAdi = " and _cariid = " + _cariid + " ";
+                        cariKosulu = " and _cariid = " + _cariid + " ";
 
                     // The balance is re-read after saving so the receipt shows the updated value.
                     // abs() drops the sign, and bakiyeDurumu supplies the direction instead.
-                    DataRow dr= veriCE.getdatarow("select abs(bakiye) as bakiye, bakiyeDurumu from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + durumAdi);
+                    DataRow dr= veriCE.getdatarow("select abs(bakiye) as bakiye, bakiyeDurumu from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + cariKosulu);
 
                     cariBakiyesi = dr["bakiye"].ToString();
                     cariBakiyeDurumu = string.Format("{0:n2}", Convert.ToDouble(dr["bakiye"])) + " TL " + dr["bakiyeDurumu"].ToString();
@@ -398,11 +398,11 @@ namespace BeldaNo
 
             try
             {
-                string durumAdi = " and cariid = " + cariid + " ";
+                string cariKosulu = " and cariid = " + cariid + " ";
                 if (cariid == 0)
-                    durumAdi = " and _cariid = " + _cariid + " ";
+                    cariKosulu = " and _cariid = " + _cariid + " ";
 
-                DataRow dr = veriCE.getdatarow("select (adi + ' ' + soyadi) as adiSoyadi, abs(bakiye) as bakiye, bakiyeDurumu, adres, tel from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + durumAdi);
+                DataRow dr = veriCE.getdatarow("select (adi + ' ' + soyadi) as adiSoyadi, abs(bakiye) as bakiye, bakiyeDurumu, adres, tel from tblCariBilgileri Where firmaid = " + firma.firmaid + " " + cariKosulu);
 
                 cariAdi = dr["adiSoyadi"].ToString();
                 cariBakiyesi = dr["bakiye"].ToString();
