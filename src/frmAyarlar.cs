@@ -871,17 +871,17 @@ namespace BeldaNo
                     // Rows repeating a fiyatid that has already been seen are skipped, so only the
                     // first name for each id is shown and the indexes stay aligned. For example,
                     // rows (3,"A"), (3,"B"), (5,"C") give ids [3,5] and items ["A","C"].
-                    bool hata = false;
+                    bool listedeVarmi = false;
                     for (int i = 0; i < listFiyatid.Count; i++)
                     {
                         if (listFiyatid[i] == Convert.ToInt32(rdr["fiyatid"]))
                         {
-                            hata = true;
+                            listedeVarmi = true;
                             break;
                         }
                     }
 
-                    if (!hata)
+                    if (!listedeVarmi)
                     {
                         listFiyatid.Add(Convert.ToInt32(rdr["fiyatid"]));
                         cmbFiyatTipi.Items.Add(rdr["fiyatAdi"].ToString());

@@ -25,7 +25,7 @@ namespace BeldaNo
         private MenuItem btnislemiBitir;
         private PictureBox pictureBox1;
         private Label label3;
-        private ComboBox cmpHesap;
+        private ComboBox cmbHesap;
         private Label label5;
         private ComboBox cmbTaksit;
         private Label label8;
@@ -44,7 +44,7 @@ namespace BeldaNo
         public int _cariid = 0;
 
         /// <summary>
-        /// The pos id for each cmpHesap entry, at the same index.
+        /// The pos id for each cmbHesap entry, at the same index.
         /// </summary>
         List<string> listPosid = new List<string>();
 
@@ -142,20 +142,20 @@ namespace BeldaNo
         {
             try
             {
-                cmpHesap.Items.Clear();
+                cmbHesap.Items.Clear();
                 listPosid.Clear();
                 // Plans with monthly rate -1 are left out here and in the instalment query;
-                // listPosid holds the pos id at the same index as each cmpHesap entry.
+                // listPosid holds the pos id at the same index as each cmbHesap entry.
                 SqlCeDataReader dr = veriCE.getdatareader("Select distinct posid, posAdi from tblBankaPosTaksit where firmaid = " + firma.firmaid + " and aylikOran != -1 order by posid asc");
                 while (dr.Read())
                 {
                     listPosid.Add(dr["posid"].ToString());
-                    cmpHesap.Items.Add(dr["posAdi"].ToString());
+                    cmbHesap.Items.Add(dr["posAdi"].ToString());
                 }
                 // Selecting the first terminal, when there is one, raises SelectedIndexChanged,
                 // which builds the instalment list.
-                if (cmpHesap.Items.Count > 0)
-                    cmpHesap.SelectedIndex = 0;
+                if (cmbHesap.Items.Count > 0)
+                    cmbHesap.SelectedIndex = 0;
                 dr.Close();
                 dr.Dispose();
             }
@@ -191,7 +191,7 @@ namespace BeldaNo
                 MessageBox.Show("Geçersiz Tutar", firma.programAdi);
                 return false;
             }
-            if (cmpHesap.SelectedIndex == -1)
+            if (cmbHesap.SelectedIndex == -1)
             {
                 MessageBox.Show("Lütfen Listeden Pos Hesabı Seçin.", firma.programAdi);
                 return false;
@@ -338,7 +338,7 @@ namespace BeldaNo
                 temizle(sender, e);
         }
 
-        private void cmpHesap_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbHesap_SelectedIndexChanged(object sender, EventArgs e)
         {
             hesapListesiYenile();
         }
@@ -352,7 +352,7 @@ namespace BeldaNo
                 // Clearing both lists first keeps cmbTaksit and listBankaHesapAyrinti the same
                 // length and order, because Kaydet reads listBankaHesapAyrinti by
                 // cmbTaksit.SelectedIndex.
-                if (cmpHesap.SelectedIndex == -1) return;
+                if (cmbHesap.SelectedIndex == -1) return;
                 string tutar = txtTutar.Text.Replace(",", ".");
                 // An amount that does not parse leaves the instalment list empty, so Kaydet stops
                 // at its instalment check until the amount is valid.
@@ -360,7 +360,7 @@ namespace BeldaNo
                 // Each row's instalment and total include the monthly rate as a plain percentage
                 // on the amount, rounded to 2 places; for example, 1000 at rate 2 over 4
                 // instalments gives a total of 1020 and 255 per instalment.
-                string sql = "Select posTaksitid, posid, adi, posAdi, taksitSayisi, bankaHesapid, round((((" + tutar + " * aylikOran/100)+  " + tutar + ")/taksitSayisi),2) as taksitTutari, round(((" + tutar + " * aylikOran/100)+  " + tutar + "),2) as toplamTutar from tblBankaPosTaksit Where firmaid = " + firma.firmaid + " and aylikOran != -1 and posid =  " + listPosid[cmpHesap.SelectedIndex] + " and taksitSayisi >0 order by posAdi asc";
+                string sql = "Select posTaksitid, posid, adi, posAdi, taksitSayisi, bankaHesapid, round((((" + tutar + " * aylikOran/100)+  " + tutar + ")/taksitSayisi),2) as taksitTutari, round(((" + tutar + " * aylikOran/100)+  " + tutar + "),2) as toplamTutar from tblBankaPosTaksit Where firmaid = " + firma.firmaid + " and aylikOran != -1 and posid =  " + listPosid[cmbHesap.SelectedIndex] + " and taksitSayisi >0 order by posAdi asc";
                 SqlCeDataReader dr = veriCE.getdatareader(sql);
                 while (dr.Read())
                 {
@@ -414,7 +414,7 @@ namespace BeldaNo
             this.btnislemiBitir = new MenuItem();
             this.pictureBox1 = new PictureBox();
             this.label3 = new Label();
-            this.cmpHesap = new ComboBox();
+            this.cmbHesap = new ComboBox();
             this.label5 = new Label();
             this.cmbTaksit = new ComboBox();
             this.label8 = new Label();
@@ -538,15 +538,15 @@ namespace BeldaNo
             this.label3.Size = new Size(238, 20);
             this.label3.Text = "_________________________________________________________";
             // 
-            // cmpHesap
+            // cmbHesap
             // 
-            this.cmpHesap.BackColor = Color.White;
-            this.cmpHesap.Location = new Point(42, 203);
-            this.cmpHesap.Name = "cmpHesap";
-            this.cmpHesap.Size = new Size(194, 22);
-            this.cmpHesap.TabIndex = 36;
-            this.cmpHesap.Tag = "001";
-            this.cmpHesap.SelectedIndexChanged += new EventHandler(this.cmpHesap_SelectedIndexChanged);
+            this.cmbHesap.BackColor = Color.White;
+            this.cmbHesap.Location = new Point(42, 203);
+            this.cmbHesap.Name = "cmbHesap";
+            this.cmbHesap.Size = new Size(194, 22);
+            this.cmbHesap.TabIndex = 36;
+            this.cmbHesap.Tag = "001";
+            this.cmbHesap.SelectedIndexChanged += new EventHandler(this.cmbHesap_SelectedIndexChanged);
             // 
             // label5
             // 
@@ -580,7 +580,7 @@ namespace BeldaNo
             this.AutoScroll = true;
             this.ClientSize = new Size(240, 268);
             this.Controls.Add(this.cmbTaksit);
-            this.Controls.Add(this.cmpHesap);
+            this.Controls.Add(this.cmbHesap);
             this.Controls.Add(this.txtAciklama);
             this.Controls.Add(this.dtislemTarihi);
             this.Controls.Add(this.txtTutar);

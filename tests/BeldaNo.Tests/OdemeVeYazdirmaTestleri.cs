@@ -67,7 +67,7 @@ namespace BeldaNo.Tests
                 Ortam.Alan<TextBox>(f, "txtTutar").Text = "1000";
                 ComboBox taksitler = Ortam.Alan<ComboBox>(f, "cmbTaksit");
                 Assert.Contains("Ziraat POS (3 Taksit) 3 x 340 = 1020 TL", taksitler.Items.Cast<object>().Select(i => i.ToString()));
-                Ortam.Alan<ComboBox>(f, "cmpHesap").SelectedIndex = 1;
+                Ortam.Alan<ComboBox>(f, "cmbHesap").SelectedIndex = 1;
                 Assert.Contains("Garanti POS (6 Taksit) 6 x 171.67 = 1030 TL", taksitler.Items.Cast<object>().Select(i => i.ToString()));
                 taksitler.SelectedIndex = taksitler.Items.Cast<object>().Select(i => i.ToString()).ToList().FindIndex(t => t.Contains("6 Taksit"));
                 Ortam.Tikla(f, "btnislemiBitir_Click");
