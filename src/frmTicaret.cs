@@ -1305,18 +1305,18 @@ namespace BeldaNo
                 yazdirmaDegiskenleri lDegisken = yazdirma.lDegisken[_kagitTuru];
                 SmartDevicePrintEngine vPrint = new SmartDevicePrintEngine();
                 vPrint.Port = ayarlar.Yazıcı_Portu;
-                vPrint.CreatePage(s(lDegisken.kagitBoyutu_Genislik), s(lDegisken.kagitBoyutu_Yukseklik));
+                vPrint.CreatePage(sayiyaCevir(lDegisken.kagitBoyutu_Genislik), sayiyaCevir(lDegisken.kagitBoyutu_Yukseklik));
 
                 #region firmabilgileri
                 if (lDegisken.firmaBilgileri == "1")
                 {
                     String text = lDegisken.firmaBilgileri_Baslik + " " + firmaBilgileri.firmaAdiSoyadi + " " + subeBilgileri.subeAdi + " " + subeBilgileri.adres + " " + subeBilgileri.tel;
-                    int _firmaBilgileri_Yukseklik = s(lDegisken.firmaBilgileri_Yukseklik);
-                    for (int i = 0; i < text.Length / s(lDegisken.firmaBilgileri_Genislik) + 1; i++)
+                    int _firmaBilgileri_Yukseklik = sayiyaCevir(lDegisken.firmaBilgileri_Yukseklik);
+                    for (int i = 0; i < text.Length / sayiyaCevir(lDegisken.firmaBilgileri_Genislik) + 1; i++)
                     {
                         if (_firmaBilgileri_Yukseklik == 0)
                             break;
-                        vPrint.WriteToLogicalPage(s(lDegisken.firmaBilgileri_X), s(lDegisken.firmaBilgileri_Y) + i, metinParcala(text.Substring(i * s(lDegisken.firmaBilgileri_Genislik)), s(lDegisken.firmaBilgileri_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.firmaBilgileri_X), sayiyaCevir(lDegisken.firmaBilgileri_Y) + i, metinParcala(text.Substring(i * sayiyaCevir(lDegisken.firmaBilgileri_Genislik)), sayiyaCevir(lDegisken.firmaBilgileri_Genislik)));
                         _firmaBilgileri_Yukseklik--;
                     }
                 }
@@ -1326,12 +1326,12 @@ namespace BeldaNo
                 if (lDegisken.cariBilgileri == "1")
                 {
                     String text = lDegisken.cariBilgileri_Baslik + cmbCariler.Text + " " + cariAdres + " " + cariTel + " " + cariGsm + " " + cariFax;
-                    int _cariBilgileri_Yukseklik = s(lDegisken.cariBilgileri_Yukseklik);
-                    for (int i = 0; i < text.Length / s(lDegisken.cariBilgileri_Genislik) + 1; i++)
+                    int _cariBilgileri_Yukseklik = sayiyaCevir(lDegisken.cariBilgileri_Yukseklik);
+                    for (int i = 0; i < text.Length / sayiyaCevir(lDegisken.cariBilgileri_Genislik) + 1; i++)
                     {
                         if (_cariBilgileri_Yukseklik == 0)
                             break;
-                        vPrint.WriteToLogicalPage(s(lDegisken.cariBilgileri_X), s(lDegisken.cariBilgileri_Y) + i, metinParcala(text.Substring(i * s(lDegisken.cariBilgileri_Genislik)), s(lDegisken.cariBilgileri_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.cariBilgileri_X), sayiyaCevir(lDegisken.cariBilgileri_Y) + i, metinParcala(text.Substring(i * sayiyaCevir(lDegisken.cariBilgileri_Genislik)), sayiyaCevir(lDegisken.cariBilgileri_Genislik)));
                         _cariBilgileri_Yukseklik--;
                     }
                 }
@@ -1339,17 +1339,17 @@ namespace BeldaNo
 
                 #region cariVD
                 if (lDegisken.VD == "1")
-                    vPrint.WriteToLogicalPage(s(lDegisken.VD_X), s(lDegisken.VD_Y), metinParcala(lDegisken.VD_Baslik + cariVD, s(lDegisken.VD_Genislik)));
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.VD_X), sayiyaCevir(lDegisken.VD_Y), metinParcala(lDegisken.VD_Baslik + cariVD, sayiyaCevir(lDegisken.VD_Genislik)));
                 #endregion cariVD
 
                 #region cariVN
                 if (lDegisken.VN == "1")
-                    vPrint.WriteToLogicalPage(s(lDegisken.VN_X), s(lDegisken.VN_Y), metinParcala(lDegisken.VN_Baslik + cariVN, s(lDegisken.VN_Genislik)));
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.VN_X), sayiyaCevir(lDegisken.VN_Y), metinParcala(lDegisken.VN_Baslik + cariVN, sayiyaCevir(lDegisken.VN_Genislik)));
                 #endregion cariVN
 
                 #region tarih
                 if (lDegisken.tarih == "1")
-                    vPrint.WriteToLogicalPage(s(lDegisken.tarih_X), s(lDegisken.tarih_Y), metinParcala(lDegisken.tarih_Baslik + String.Format("{0:dd.MM.yyyy}", DateTime.Now), s(lDegisken.tarih_Genislik)));
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.tarih_X), sayiyaCevir(lDegisken.tarih_Y), metinParcala(lDegisken.tarih_Baslik + String.Format("{0:dd.MM.yyyy}", DateTime.Now), sayiyaCevir(lDegisken.tarih_Genislik)));
                 #endregion tarih
                 GC.Collect();
 
@@ -1358,17 +1358,17 @@ namespace BeldaNo
                 {
                     if (lDegisken.urunBilgileri_Basliklar == "1")
                     {
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_UrunAdi_X), s(lDegisken.urunBilgileri_Y), metinParcala("Ürün Adı", s(lDegisken.urunBilgileri_UrunAdi_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Adet_X), s(lDegisken.urunBilgileri_Y), metinParcala("Miktar", s(lDegisken.urunBilgileri_Adet_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Fiyat_X), s(lDegisken.urunBilgileri_Y), metinParcala("B.Fiyat", s(lDegisken.urunBilgileri_Fiyat_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Tutar_X), s(lDegisken.urunBilgileri_Y), metinParcala("Tutar", s(lDegisken.urunBilgileri_Tutar_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_UrunAdi_X), sayiyaCevir(lDegisken.urunBilgileri_Y), metinParcala("Ürün Adı", sayiyaCevir(lDegisken.urunBilgileri_UrunAdi_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Adet_X), sayiyaCevir(lDegisken.urunBilgileri_Y), metinParcala("Miktar", sayiyaCevir(lDegisken.urunBilgileri_Adet_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Fiyat_X), sayiyaCevir(lDegisken.urunBilgileri_Y), metinParcala("B.Fiyat", sayiyaCevir(lDegisken.urunBilgileri_Fiyat_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Tutar_X), sayiyaCevir(lDegisken.urunBilgileri_Y), metinParcala("Tutar", sayiyaCevir(lDegisken.urunBilgileri_Tutar_Genislik)));
                     }
                     for (int i = 0; i < dataTable.Rows.Count; i++)
                     {
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_UrunAdi_X), s(lDegisken.urunBilgileri_BaslikUstBoslugu)+s(lDegisken.urunBilgileri_Y) + i, metinParcala((dataTable.Rows[i]["urunAdi"]).ToString(), s(lDegisken.urunBilgileri_UrunAdi_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Adet_X), s(lDegisken.urunBilgileri_BaslikUstBoslugu) + s(lDegisken.urunBilgileri_Y) + i, metinParcala((dataTable.Rows[i]["miktar"]).ToString(), s(lDegisken.urunBilgileri_Adet_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Fiyat_X), s(lDegisken.urunBilgileri_BaslikUstBoslugu) + s(lDegisken.urunBilgileri_Y) + i, metinParcala(string.Format("{0:n2}", Convert.ToDouble((dataTable.Rows[i]["birimFiyat"]))), s(lDegisken.urunBilgileri_Fiyat_Genislik)));
-                        vPrint.WriteToLogicalPage(s(lDegisken.urunBilgileri_Tutar_X), s(lDegisken.urunBilgileri_BaslikUstBoslugu) + s(lDegisken.urunBilgileri_Y) + i, metinParcala(string.Format("{0:n2}", Convert.ToDouble((dataTable.Rows[i]["araToplam"]))), s(lDegisken.urunBilgileri_Tutar_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_UrunAdi_X), sayiyaCevir(lDegisken.urunBilgileri_BaslikUstBoslugu)+sayiyaCevir(lDegisken.urunBilgileri_Y) + i, metinParcala((dataTable.Rows[i]["urunAdi"]).ToString(), sayiyaCevir(lDegisken.urunBilgileri_UrunAdi_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Adet_X), sayiyaCevir(lDegisken.urunBilgileri_BaslikUstBoslugu) + sayiyaCevir(lDegisken.urunBilgileri_Y) + i, metinParcala((dataTable.Rows[i]["miktar"]).ToString(), sayiyaCevir(lDegisken.urunBilgileri_Adet_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Fiyat_X), sayiyaCevir(lDegisken.urunBilgileri_BaslikUstBoslugu) + sayiyaCevir(lDegisken.urunBilgileri_Y) + i, metinParcala(string.Format("{0:n2}", Convert.ToDouble((dataTable.Rows[i]["birimFiyat"]))), sayiyaCevir(lDegisken.urunBilgileri_Fiyat_Genislik)));
+                        vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.urunBilgileri_Tutar_X), sayiyaCevir(lDegisken.urunBilgileri_BaslikUstBoslugu) + sayiyaCevir(lDegisken.urunBilgileri_Y) + i, metinParcala(string.Format("{0:n2}", Convert.ToDouble((dataTable.Rows[i]["araToplam"]))), sayiyaCevir(lDegisken.urunBilgileri_Tutar_Genislik)));
                         GC.Collect();
                     }
                 }
@@ -1377,23 +1377,23 @@ namespace BeldaNo
                 #region toplamlar
                 if (lDegisken.toplamlar == "1")
                 {
-                    vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y), "AraTop:" + string.Format("{0:n2}", txtAraTop + topYuzdeIskonto) + " TL");
-                    vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y) + 1, "KdvTop:" + string.Format("{0:n2}", txtKdvTop) + " TL");
-                    vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y) + 2, "Iskonto:" + string.Format("{0:n2}", (Convert.ToDouble(txtiskonto.Text) + topYuzdeIskonto)) + " TL");
-                    vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X), s(lDegisken.toplamlar_Y) + 3, "Toplam:" + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text)) + " TL");
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X), sayiyaCevir(lDegisken.toplamlar_Y), "AraTop:" + string.Format("{0:n2}", txtAraTop + topYuzdeIskonto) + " TL");
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X), sayiyaCevir(lDegisken.toplamlar_Y) + 1, "KdvTop:" + string.Format("{0:n2}", txtKdvTop) + " TL");
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X), sayiyaCevir(lDegisken.toplamlar_Y) + 2, "Iskonto:" + string.Format("{0:n2}", (Convert.ToDouble(txtiskonto.Text) + topYuzdeIskonto)) + " TL");
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X), sayiyaCevir(lDegisken.toplamlar_Y) + 3, "Toplam:" + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text)) + " TL");
                     String yazisi = "";
                     String[] txtArrayparcali = txtTutar.Text.Split('.', ',');
                     yazisi = "[" + islemler.sayiyiYaziyacevir(txtArrayparcali[0].ToString() )+ " TL ";
                     if (txtArrayparcali.Length > 1)
                         yazisi = yazisi+islemler.sayiyiYaziyacevir((txtArrayparcali[1] + "0").Substring(0, 2)) +" Kr.";
                     yazisi+=" ]";
-                    vPrint.WriteToLogicalPage(s(lDegisken.toplamlar_X)-(s(lDegisken.kagitBoyutu_Genislik)/2), s(lDegisken.toplamlar_Y) + 3, yazisi);
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X)-(sayiyaCevir(lDegisken.kagitBoyutu_Genislik)/2), sayiyaCevir(lDegisken.toplamlar_Y) + 3, yazisi);
                 }
                 #endregion toplamlar
 
                 #region aciklama
                 if (lDegisken.aciklama == "1")
-                    vPrint.WriteToLogicalPage(s(lDegisken.aciklama_X), s(lDegisken.aciklama_Y), metinParcala(lDegisken.aciklama_Metin + _faturaBilgileri.txtFaturaAciklamasi.Text, s(lDegisken.aciklama_Genislik)));
+                    vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.aciklama_X), sayiyaCevir(lDegisken.aciklama_Y), metinParcala(lDegisken.aciklama_Metin + _faturaBilgileri.txtFaturaAciklamasi.Text, sayiyaCevir(lDegisken.aciklama_Genislik)));
                 #endregion aciklama
 
                 vPrint.AddToPreview();
@@ -1427,7 +1427,7 @@ namespace BeldaNo
             yazdirmaModu=14,
         }
 
-        private int s(String metin)
+        private int sayiyaCevir(String metin)
         {
             return Convert.ToInt32(metin);
         }
