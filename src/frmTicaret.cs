@@ -387,15 +387,15 @@ namespace BeldaNo
             {
             }
         }
-        int tus1 = 0;
-        int tus2 = 0;
+        Keys tus1 = Keys.None;
+        Keys tus2 = Keys.None;
         private void txtBarkod_KeyDown(object sender, KeyEventArgs e)
         {
             tus2 = tus1;
-            tus1 = e.KeyValue;
+            tus1 = e.KeyCode;
 
             if (txtBarkod.Text != ""
-                && ((tus2==229 && tus1==229)||(tus2==86 && tus1==229) || (tus2==17 && tus1==74) || e.KeyCode == Keys.Enter))
+                && ((tus2 == Keys.ProcessKey && tus1 == Keys.ProcessKey) || (tus2 == Keys.V && tus1 == Keys.ProcessKey) || (tus2 == Keys.ControlKey && tus1 == Keys.J) || e.KeyCode == Keys.Enter))
             {
                 barkod_ara(sender, e);
             }
@@ -757,8 +757,6 @@ namespace BeldaNo
 
         private void btnFiyatDegistirKaydet_Click(object sender, EventArgs e)
         {
-            txtBirimFiyatDegis.Text = txtBirimFiyatDegis.Text;
-            txtIsk1Degis.Text =txtIsk1Degis.Text;
             secilifiyat = txtBirimFiyatDegis.Text;
             dataTable.Rows[dgTicaret.CurrentCell.RowNumber]["birimFiyat"] = txtBirimFiyatDegis.Text;
             dataTable.Rows[dgTicaret.CurrentCell.RowNumber]["isk1"] = txtIsk1Degis.Text;
@@ -1028,8 +1026,8 @@ namespace BeldaNo
             if (txtMiktar.Text == "" || txtMiktar.Text == "0")
                 return;
             tus2 = tus1;
-            tus1 = e.KeyValue;
-            if ((tus2 == 229 && tus1 == 229) || (tus2 == 86 && tus1 == 229) || (tus2 == 17 && tus1 == 74))
+            tus1 = e.KeyCode;
+            if ((tus2 == Keys.ProcessKey && tus1 == Keys.ProcessKey) || (tus2 == Keys.V && tus1 == Keys.ProcessKey) || (tus2 == Keys.ControlKey && tus1 == Keys.J))
             {
                 btnMiktarDuzelt_Click(sender, e);
             }
@@ -1109,7 +1107,7 @@ namespace BeldaNo
             catch { }
             try
             {
-                vPrint.WriteToLogicalPage(2, row, "Toplam: " + string.Format("{0:n2}", Convert.ToDouble(txtToplam)) + " TL");
+                vPrint.WriteToLogicalPage(2, row, "Toplam: " + string.Format("{0:n2}", txtToplam) + " TL");
                 vPrint.WriteToLogicalPage(30, row, "Pesinat: " + string.Format("{0:n2}", pesinat) + " TL");
                 vPrint.WriteToLogicalPage(55, row++, harfDuzenle("İskonto: ") + string.Format("{0:n2}", Convert.ToDouble(txtiskonto.Text) + topYuzdeIskonto) + " TL");
                 vPrint.WriteToLogicalPage(2, row, "Genel Toplam: " + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text) - pesinat) + " TL");
@@ -1117,7 +1115,7 @@ namespace BeldaNo
                     cariBakiye = -Math.Abs(cariBakiye);
                 if (this.Text.IndexOf("Düzenle") >= 0 || this.Text.IndexOf("Yazdırma") >= 0)
                 {
-                    vPrint.WriteToLogicalPage(30, row, "Eski Bk: " + ((cariBakiye) + miktarCarpani * Convert.ToDouble(txtTutar.Text) - miktarCarpani * pesinat).ToString());
+                    vPrint.WriteToLogicalPage(30, row, "Eski Bk: " + (cariBakiye + miktarCarpani * Convert.ToDouble(txtTutar.Text) - miktarCarpani * pesinat).ToString());
                     vPrint.WriteToLogicalPage(55, row++, "Yeni Bk: " + string.Format("{0:n2}", Math.Abs(cariBakiye)));
                 }
                 else if (this.Text.IndexOf("İade") >= 0)
@@ -1128,7 +1126,7 @@ namespace BeldaNo
                 else
                 {
                     vPrint.WriteToLogicalPage(30, row, "Eski Bk: " + cariBakiyeMetni);
-                    vPrint.WriteToLogicalPage(55, row++, "Yeni Bk: " + (string.Format("{0:n2}",Convert.ToDouble(txtTutar.Text) * miktarCarpani * -1 - pesinat + Convert.ToDouble(cariBakiye))));
+                    vPrint.WriteToLogicalPage(55, row++, "Yeni Bk: " + (string.Format("{0:n2}",Convert.ToDouble(txtTutar.Text) * miktarCarpani * -1 - pesinat + cariBakiye)));
                 }
             }
             catch { }
@@ -1197,7 +1195,7 @@ namespace BeldaNo
             SqlCeDataReader oku = veriCE.getdatareader("Select stokid , _stokid, urunAdi from tblStokkart where firmaid = " + firma.firmaid + " and len(urunAdi) > 0 order by urunAdi");
             while (oku.Read())
             {
-                cmbUrunAdi.Items.Add(new ComboboxItem(new cStokid(Convert.ToInt32(oku["stokid"]), Convert.ToInt32((oku["_stokid"]))), oku["urunAdi"].ToString()));
+                cmbUrunAdi.Items.Add(new ComboboxItem(new cStokid(Convert.ToInt32(oku["stokid"]), Convert.ToInt32(oku["_stokid"])), oku["urunAdi"].ToString()));
             }
             oku.Close();
             oku.Dispose();
@@ -1383,7 +1381,7 @@ namespace BeldaNo
                     vPrint.WriteToLogicalPage(sayiyaCevir(lDegisken.toplamlar_X), sayiyaCevir(lDegisken.toplamlar_Y) + 3, "Toplam:" + string.Format("{0:n2}", Convert.ToDouble(txtTutar.Text)) + " TL");
                     String yazisi = "";
                     String[] txtArrayparcali = txtTutar.Text.Split('.', ',');
-                    yazisi = "[" + islemler.sayiyiYaziyacevir(txtArrayparcali[0].ToString() )+ " TL ";
+                    yazisi = "[" + islemler.sayiyiYaziyacevir(txtArrayparcali[0]) + " TL ";
                     if (txtArrayparcali.Length > 1)
                         yazisi = yazisi+islemler.sayiyiYaziyacevir((txtArrayparcali[1] + "0").Substring(0, 2)) +" Kr.";
                     yazisi+=" ]";
