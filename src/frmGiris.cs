@@ -134,7 +134,7 @@ namespace BeldaNo
             this.btnCikis.Size = new System.Drawing.Size(79, 25);
             this.btnCikis.TabIndex = 4;
             this.btnCikis.Text = "Çıkış";
-            this.btnCikis.Click += new System.EventHandler(this.button2_Click);
+            this.btnCikis.Click += new System.EventHandler(this.btnCikis_Click);
             // 
             // mainMenu1
             // 
@@ -144,7 +144,7 @@ namespace BeldaNo
             // menuItem1
             // 
             this.menuItem1.Text = "Çıkış";
-            this.menuItem1.Click += new System.EventHandler(this.button2_Click);
+            this.menuItem1.Click += new System.EventHandler(this.btnCikis_Click);
             // 
             // menuItem2
             // 
@@ -262,7 +262,7 @@ namespace BeldaNo
             HttpWebRequest req = (HttpWebRequest)ar.AsyncState;
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCikis_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }

@@ -286,7 +286,6 @@ namespace BeldaNo
             Double borc = 0, alacak = 0;
             string islemTuru2 = "";
 
-            borc = 0; alacak = 0;
             if (cmbislemTuru.Text == "Tahsilat")
             {
                 // The decimal comma is turned into a point before parsing. The result depends on

@@ -26,7 +26,7 @@ namespace BeldaNo
             {
                 // Digits, backspace (8), comma and dot pass through, a comma typed as the point;
                 // Handled = true drops any other key.
-                if ((harflerim[i] > 57 || harflerim[i] < 48) && harflerim[i] != 8 && (harflerim[i] != ',') && harflerim[i] != '.')
+                if ((harflerim[i] > '9' || harflerim[i] < '0') && harflerim[i] != '\b' && (harflerim[i] != ',') && harflerim[i] != '.')
                 {
                     e.Handled = true;
                 }
@@ -40,7 +40,7 @@ namespace BeldaNo
             char[] harflerim = e.KeyChar.ToString().ToCharArray();
             for (int i = 0; i < harflerim.Length; i++)
             {
-                if ((harflerim[i] > 57 || harflerim[i] < 48) && harflerim[i] != 8)
+                if ((harflerim[i] > '9' || harflerim[i] < '0') && harflerim[i] != '\b')
                 {
                     e.Handled = true;
                 }
