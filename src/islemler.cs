@@ -168,7 +168,7 @@ namespace BeldaNo
         {
             for (int i = 0; i < cmb.Items.Count; i++)
             {
-                if ((cmb.Items[i] as ComboboxItem).Text.ToString() == cmb.Text)
+                if ((cmb.Items[i] as ComboboxItem).Text == cmb.Text)
                 {
                     return true;
                 }
